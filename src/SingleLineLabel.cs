@@ -1,0 +1,23 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace FullScrCalc
+{
+	public class SingleLineLabel : Label
+	{
+		const int POINTSPERINCH = 96;
+		
+		public SingleLineLabel()
+		{
+		}
+
+		/// <summary>
+		/// Drawing at a point rather than into a rectangle keeps the text on one line.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs pe)
+		{
+			pe.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), 
+			                       pe.ClipRectangle.Left, pe.ClipRectangle.Top);
+		}
+	}
+}
