@@ -110,8 +110,8 @@ namespace FullScrCalc
 
         #region 入力値リセット
         /// <summary>
-        /// Clears operands, operator, flags and results, and sets the tax multiplier back to 1.05,
-        /// so a rate from SetSepndingTaxRate does not survive C or CE.
+        /// Clears operands, operator, flags and results. The tax multiplier set by
+        /// SetSepndingTaxRate is kept, so it survives C and CE.
         /// </summary>
         public void Reset()
         {
@@ -123,7 +123,6 @@ namespace FullScrCalc
             CurStatus = Status.Initial;
             dblResult = (decimal)0.0;
             dbl2ndOperand = (decimal)0.0;
-            dblSpendingTax = (decimal)1.05;
             bValidResult = false;
             bValid2ndOpr = false;
             

@@ -1647,6 +1647,8 @@ namespace FullScrCalc
 			// 
 			this.labDisplayPanel.BackColor = System.Drawing.Color.Silver;
 			resources.ApplyResources(this.labDisplayPanel, "labDisplayPanel");
+			// Taps and swipes on the panel go to the form under it, as on the device.
+			this.labDisplayPanel.Enabled = false;
 			this.labDisplayPanel.ForeColor = System.Drawing.Color.Blue;
 			this.labDisplayPanel.Name = "labDisplayPanel";
 			// 
@@ -1885,7 +1887,7 @@ namespace FullScrCalc
 
 				RegistLicenseKey registKey = new RegistLicenseKey();
 				// BootOK returns nonzero when no valid key is found. Any answer other than Yes in
-				// the key dialog shows a message and closes the form.
+				// the key dialog shows a message and ends the program.
 				if (DialogResult.Yes != registKey.ShowDialog())
 				{
 					MessageBox.Show("起動を中止します。",
@@ -1894,7 +1896,8 @@ namespace FullScrCalc
 						MessageBoxIcon.Exclamation,
 						MessageBoxDefaultButton.Button1);
 					//	起動キャンセルの場合は強制終了
-					base.Close();
+					registKey.Dispose();
+					Environment.Exit(0);
 				}
 			}
 
@@ -1906,7 +1909,7 @@ namespace FullScrCalc
 			{
 				//	ユーザーキーの存在チェック
 				regKey = Microsoft.Win32.Registry.CurrentUser
-					.OpenSubKey("\\Software\\FENVOFEN APP\\FullScrCalc\\V1.0\\Used", true);
+					.OpenSubKey("Software\\FENVOFEN APP\\FullScrCalc\\V1.0\\Used", true);
 				if (null == regKey)
 				{
 					// A missing "Used" key means a first run. It is created so the usage message
@@ -1915,7 +1918,7 @@ namespace FullScrCalc
 					bNewUser = true;
 					//	存在しなければ新規に作る
 					regKey = Microsoft.Win32.Registry.CurrentUser
-						.CreateSubKey("\\Software\\FENVOFEN APP\\FullScrCalc\\V1.0\\Used");
+						.CreateSubKey("Software\\FENVOFEN APP\\FullScrCalc\\V1.0\\Used");
 				}
 			}
 			catch (System.Exception)
@@ -1973,8 +1976,8 @@ namespace FullScrCalc
 		}
 		private void LoadColorSettings()
 		{
-			// Color slots: 0 and 1 are the button text and back colors, 3 is the form background,
-			// and 4–7 are the panel's normal and overflow text and back colors.
+			// Color slots: 0 and 1 are the button text and back colors, 2 the button shadow, 3 the
+			// form background, and 4–7 the panel's normal and overflow text and back colors.
 			colPanelFont_Normal			 = OptionWnd.GetColor( 4 );
 			colPanelFont_Over			 = OptionWnd.GetColor( 5 );
 			colPanelBackGround_Normal	 = OptionWnd.GetColor( 6 );
@@ -1984,6 +1987,7 @@ namespace FullScrCalc
 			labDisplayPanel.BackColor	 = colPanelBackGround_Normal;
 
 			this.BackColor				 = OptionWnd.GetColor(3);
+			colButtonShadow				 = OptionWnd.GetColor(2);
 
 			Color	colButtonNumFore	 = OptionWnd.GetColor(0);
 			Color	colButtonNumBack	 = OptionWnd.GetColor(1);
@@ -2314,13 +2318,15 @@ namespace FullScrCalc
 			{
 				return;
 			}
-			// The hit test is done in screen coordinates (form location plus panel bounds against
-			// Cursor.Position). Setting iAction_TapCenter to -1 splits the panel into a left and a
-			// right half instead of thirds. With Width 240, the thirds change at x 80 and 160.
-			if (	this.Location.X + labDisplayPanel.Left <= Cursor.Position.X
-				&&	this.Location.Y + labDisplayPanel.Top <= Cursor.Position.Y
-				&&	this.Location.X + labDisplayPanel.Right >= Cursor.Position.X
-				&&	this.Location.Y + labDisplayPanel.Bottom >= Cursor.Position.Y )
+			// The hit test is done in the form's client coordinates (the tap point against the
+			// panel bounds), wherever the window stands. Setting iAction_TapCenter to -1 splits the
+			// panel into a left and a right half instead of thirds. With Width 240, the thirds
+			// change at x 80 and 160.
+			Point	ptTap	 = this.PointToClient(Cursor.Position);
+			if (	labDisplayPanel.Left <= ptTap.X
+				&&	labDisplayPanel.Top <= ptTap.Y
+				&&	labDisplayPanel.Right >= ptTap.X
+				&&	labDisplayPanel.Bottom >= ptTap.Y )
 			{
 				//	有効アクションハンドラを企画毎に処理する
 				//	アクションハンドラ失敗処理は正しく処理できるものだと考えて
@@ -2328,7 +2334,7 @@ namespace FullScrCalc
 				if (	-1 == iAction_TapCenter )
 				{
 					//	左右分割
-					if ( Cursor.Position.X < this.Width/2 )
+					if ( ptTap.X < this.Width/2 )
 					{
 						ExecuteCommand(iAction_TapLeft);
 					}
@@ -2340,11 +2346,11 @@ namespace FullScrCalc
 				else
 				{
 					//	３分割
-					if ( Cursor.Position.X < this.Width/3 )
+					if ( ptTap.X < this.Width/3 )
 					{
 						ExecuteCommand(iAction_TapLeft);
 					}
-					else if (Cursor.Position.X < this.Width * 2/3 )
+					else if (ptTap.X < this.Width * 2/3 )
 					{
 						ExecuteCommand(iAction_TapCenter);
 					}

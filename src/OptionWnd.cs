@@ -1009,11 +1009,11 @@ namespace FullScrCalc
 			{
 				// CreateSubKey is used only for saving. Reads use OpenSubKey, which returns null
 				// when the key is absent.
-				retVal		= Registry.CurrentUser.CreateSubKey( "\\Software\\FENVOFEN APP\\FullScrCalc\\V1.0\\Settings" );
+				retVal		= Registry.CurrentUser.CreateSubKey( "Software\\FENVOFEN APP\\FullScrCalc\\V1.0\\Settings" );
 			}
 			else
 			{
-				retVal		= Registry.CurrentUser.OpenSubKey( "\\Software\\FENVOFEN APP\\FullScrCalc\\V1.0\\Settings" );
+				retVal		= Registry.CurrentUser.OpenSubKey( "Software\\FENVOFEN APP\\FullScrCalc\\V1.0\\Settings" );
 			}
 			return retVal;
 		}
@@ -1563,6 +1563,8 @@ namespace FullScrCalc
 			// double the blanks.
 			if( bModified == bInsert ) return;
 
+			// The selected item is selected again afterwards; Mono keeps the index, not the item.
+			object	objSelected	= cbTarget.SelectedItem;
 			if( bInsert )
 			{
 				// Inserting from index Count down to 0 puts a blank before every item and one
@@ -1587,6 +1589,7 @@ namespace FullScrCalc
 					}
 				}
 			}
+			if( objSelected != null ) cbTarget.SelectedIndex = cbTarget.Items.IndexOf( objSelected );
 		}
 
 		private static void SetComboBoxIndex( ComboBox cbTarget, int iIndex )
@@ -1862,13 +1865,10 @@ namespace FullScrCalc
 			try
 			{
 				oldKey					= OptionWnd.GetRegistrySettingKey( false );
-				// A stored value of -1 is treated the same as a missing entry and yields the
-				// default colour.
-				int		intResult		= (int) oldKey.GetValue( strEntryName,	-1 );
-				if( -1 != intResult )
-					retVal					= Color.FromArgb( intResult );
-				else
-					retVal					= targetColor;
+				// A missing entry yields the default colour. Any stored ARGB value, White (-1)
+				// included, is used as it is.
+				int		intResult		= (int) oldKey.GetValue( strEntryName,	targetColor.ToArgb() );
+				retVal					= Color.FromArgb( intResult );
 			} catch ( Exception )
 			{
 				retVal				= targetColor;
@@ -1971,12 +1971,12 @@ namespace FullScrCalc
 
 		private void menuBlankLineInMenu_Click(object sender, System.EventArgs e)
 		{
-			ckInsertBlankLineInMenu.Checked	= !( ckInsertBlankLineInMenu.Checked );
+			ckInsertBlankLineInMenu.CheckState	= ckInsertBlankLineInMenu.Checked ? CheckState.Unchecked : CheckState.Checked;
 		}
 
 		private void menuBlankLineInPullDown_Click(object sender, System.EventArgs e)
 		{
-			ckInsertBlankLineInPullDown.Checked	= !( ckInsertBlankLineInPullDown.Checked );
+			ckInsertBlankLineInPullDown.CheckState	= ckInsertBlankLineInPullDown.Checked ? CheckState.Unchecked : CheckState.Checked;
 		}
 
 		/// <summary>

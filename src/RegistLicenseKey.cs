@@ -228,7 +228,7 @@ namespace FullScrCalc
 			menuEditUndo.Enabled		= textLicenseKey.CanUndo;
 
 			IDataObject		objData		= Clipboard.GetDataObject();
-			if (objData.GetDataPresent(DataFormats.Text)) {
+			if (objData != null && objData.GetDataPresent(DataFormats.Text)) {
 				menuEditPaste.Enabled	= true;
 			} else {
 				menuEditPaste.Enabled	= false;
@@ -282,6 +282,9 @@ namespace FullScrCalc
 		private void menuEditPaste_Click(object sender, EventArgs e)
 		{
 			IDataObject		objData		= Clipboard.GetDataObject();
+			if (objData == null) {
+				return;
+			}
 			string			strText		= (string)objData.GetData(DataFormats.Text);
 
 			// Replaces the selection, or inserts at the caret when nothing is selected.

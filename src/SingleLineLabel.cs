@@ -12,12 +12,13 @@ namespace FullScrCalc
 		}
 
 		/// <summary>
-		/// Drawing at a point rather than into a rectangle keeps the text on one line.
+		/// Drawing at a point rather than into a rectangle keeps the text on one line. The point is
+		/// the label's own corner, so a partial repaint does not draw the text again elsewhere.
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs pe)
 		{
 			pe.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), 
-			                       pe.ClipRectangle.Left, pe.ClipRectangle.Top);
+			                       0, 0);
 		}
 	}
 }
