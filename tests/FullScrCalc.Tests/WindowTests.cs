@@ -46,31 +46,6 @@ namespace FullScrCalc.Tests
 			Assert.Equal( "20", Panel( w ).Text );
 		}
 
-		[Fact]
-		public void Keys_DigitsByCaptionAndSpecialKeys()
-		{
-			MainWndPort w = OpenWindow();
-			Button btn7 = Ctl<Button>( w, "btn7" );
-
-			foreach( char c in "7.5" ) Call( w, "NumberButton_KeyPress", btn7, new KeyPressEventArgs( c ) );
-			Call( w, "MainWndPort_KeyDown", w, new KeyEventArgs( Keys.Down ) );
-			Call( w, "NumberButton_KeyPress", btn7, new KeyPressEventArgs( '2' ) );
-			Assert.Equal( "7.5 + 2", Panel( w ).Text );
-			Call( w, "MainWndPort_KeyDown", w, new KeyEventArgs( Keys.Back ) );
-			Call( w, "NumberButton_KeyPress", btn7, new KeyPressEventArgs( '3' ) );
-			Call( w, "MainWndPort_KeyDown", w, new KeyEventArgs( Keys.Return ) );
-			Assert.Equal( "10.5", Panel( w ).Text );
-
-			Call( w, "MainWndPort_KeyDown", w, new KeyEventArgs( Keys.Left ) );
-			Call( w, "NumberButton_KeyPress", btn7, new KeyPressEventArgs( '2' ) );
-			Call( w, "MainWndPort_KeyDown", w, new KeyEventArgs( Keys.Right ) );
-			Call( w, "NumberButton_KeyPress", btn7, new KeyPressEventArgs( '3' ) );
-			Call( w, "MainWndPort_KeyDown", w, new KeyEventArgs( Keys.Up ) );
-			Assert.Equal( "7 -", Panel( w ).Text );
-			Call( w, "MainWndPort_KeyDown", w, new KeyEventArgs( Keys.Delete ) );
-			Assert.Equal( "0", Panel( w ).Text );
-		}
-
 		[DllImport( "libX11.so.6" )] static extern IntPtr XOpenDisplay( IntPtr name );
 		[DllImport( "libX11.so.6" )] static extern int XFlush( IntPtr display );
 		[DllImport( "libXtst.so.6" )] static extern int XTestFakeMotionEvent( IntPtr display, int screen, int x, int y, ulong delay );
@@ -101,6 +76,45 @@ namespace FullScrCalc.Tests
 		static void Tap( MainWndPort w, double at )
 		{
 			Drag( w, at, at );
+		}
+
+		[DllImport( "libX11.so.6" )] static extern ulong XStringToKeysym( string name );
+		[DllImport( "libX11.so.6" )] static extern byte XKeysymToKeycode( IntPtr display, ulong keysym );
+		[DllImport( "libXtst.so.6" )] static extern int XTestFakeKeyEvent( IntPtr display, uint keycode, bool press, ulong delay );
+
+		/// <summary>Types X key names on the keyboard and waits for the panel to show the text.</summary>
+		static void Type( MainWndPort w, string shown, params string[] keys )
+		{
+			foreach( string key in keys )
+			{
+				uint code = XKeysymToKeycode( display, XStringToKeysym( key ) );
+				XTestFakeKeyEvent( display, code, true, 0 );
+				XTestFakeKeyEvent( display, code, false, 0 );
+			}
+			XFlush( display );
+			for( int i = 0; i < 100 && Panel( w ).Text != shown; i++ )
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep( 10 );
+			}
+			Assert.Equal( shown, Panel( w ).Text );
+		}
+
+		[Fact]
+		public void Keys_DigitsByCaptionAndSpecialKeys()
+		{
+			MainWndPort w = OpenWindow();
+			w.Location = new Point( 40, 30 );
+			Label panel = Panel( w );
+			Point inside = w.PointToScreen( new Point( panel.Left + 10, panel.Top + 10 ) );
+			XTestFakeMotionEvent( display, -1, inside.X, inside.Y, 0 );
+			w.Activate();
+
+			Type( w, "7.5 + 2", "7", "period", "5", "Down", "2" );
+			Type( w, "10.5", "BackSpace", "3", "Return" );
+			Type( w, "7 -", "Left", "2", "Right", "3", "Up" );
+			Type( w, "5", "Delete", "4", "KP_Add", "1", "Return" );
+			Type( w, "0", "Delete" );
 		}
 
 		[Fact]
@@ -311,6 +325,35 @@ namespace FullScrCalc.Tests
 			}
 			Menu( w, "menuSKRClear" );
 			Assert.Equal( size, panel.Font.Size );
+		}
+
+		[Fact]
+		public void Panel_APartialRepaintDrawsTheTextAtItsCorner()
+		{
+			SingleLineLabel label = new SingleLineLabel();
+			label.Size = new Size( 232, 40 );
+			label.Font = new Font( FontFamily.GenericSansSerif, 24 );
+			label.Text = "8";
+			using( Bitmap bmp = new Bitmap( 232, 40 ) )
+			using( Graphics g = Graphics.FromImage( bmp ) )
+			{
+				g.Clear( Color.White );
+				Call( label, "OnPaint", new PaintEventArgs( g, new Rectangle( 150, 0, 82, 40 ) ) );
+				Call( label, "OnPaint", new PaintEventArgs( g, new Rectangle( 0, 0, 232, 40 ) ) );
+				int left = 0, right = 0;
+				for( int x = 0; x < 232; x++ )
+				{
+					for( int y = 0; y < 40; y++ )
+					{
+						if( bmp.GetPixel( x, y ).ToArgb() != Color.White.ToArgb() )
+						{
+							if( x < 100 ) left++; else right++;
+						}
+					}
+				}
+				Assert.True( left > 0 );
+				Assert.Equal( 0, right );
+			}
 		}
 	}
 }
