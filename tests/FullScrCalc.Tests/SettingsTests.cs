@@ -181,7 +181,8 @@ namespace FullScrCalc.Tests
 			Assert.Null( w.Menu );
 			Menu( w, "cxtMenu_LayoutPhoneTop" );
 			Menu( w, "cxtMenu_FullScreen" );
-			w.Close();
+			Menu( w, "menuSKRExit_WB" );
+			Assert.True( w.IsDisposed );
 
 			w = OpenWindow();
 			Assert.NotNull( w.Menu );

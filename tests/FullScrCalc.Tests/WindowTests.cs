@@ -33,17 +33,12 @@ namespace FullScrCalc.Tests
 			Menu( w, "menuSoftKeyLeft_WB" );
 			Assert.Equal( "46", Panel( w ).Text );
 
-			Press( w, "1.5*4" );
-			Menu( w, "menuSoftKeyLeft" );
-			Assert.Equal( "6", Panel( w ).Text );
-
-			Press( w, "10/4" );
-			Menu( w, "menuSoftKeyLeft" );
-			Assert.Equal( "2.5", Panel( w ).Text );
-
-			Press( w, "2+3*4" );
-			Menu( w, "menuSoftKeyLeft" );
-			Assert.Equal( "20", Panel( w ).Text );
+			foreach( string[] sum in new[] { new[] { "1.5*4", "6" }, new[] { "10/4", "2.5" }, new[] { "2+3*4", "20" } } )
+			{
+				Press( w, sum[ 0 ] );
+				Menu( w, "menuSoftKeyLeft" );
+				Assert.Equal( sum[ 1 ], Panel( w ).Text );
+			}
 		}
 
 		[DllImport( "libX11.so.6" )] static extern IntPtr XOpenDisplay( IntPtr name );
