@@ -1896,6 +1896,8 @@ namespace FullScrCalc
 						MessageBoxIcon.Exclamation,
 						MessageBoxDefaultButton.Button1);
 					//	起動キャンセルの場合は強制終了
+					// The window is never shown. The key dialog is disposed first, so no finalizer
+					// of it runs while the program exits.
 					registKey.Dispose();
 					Environment.Exit(0);
 				}
