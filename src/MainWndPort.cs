@@ -2510,6 +2510,17 @@ namespace FullScrCalc
 			Close();
 		}
 
+		/// <summary>
+		/// Enter and the arrows are dialog keys here: they would press or leave the focused button
+		/// before KeyDown is raised, so they are handed to MainWndPort_KeyDown first.
+		/// </summary>
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			KeyEventArgs	e	 = new KeyEventArgs(keyData);
+			MainWndPort_KeyDown(this, e);
+			return e.Handled || base.ProcessDialogKey(keyData);
+		}
+
 		private void MainWndPort_KeyDown(object sender,
 			System.Windows.Forms.KeyEventArgs e)
 		{
