@@ -60,11 +60,24 @@ namespace FullScrCalc.Tests
 			XTestFakeButtonEvent( display, 1, true, 0 );
 			XTestFakeMotionEvent( display, -1, start.X + (int) ( panel.Width * ( to - from ) ), start.Y, 20 );
 			XTestFakeButtonEvent( display, 1, false, 20 );
+			Deliver( w, text => text != before );
+		}
+
+		/// <summary>
+		/// Sends the faked input and runs a message loop as Application.Run does (DoEvents skips
+		/// the dialog-key handling) until the panel text fits, 1 s at most.
+		/// </summary>
+		static void Deliver( MainWndPort w, Func<string, bool> done )
+		{
 			XFlush( display );
-			for( int i = 0; i < 100 && panel.Text == before; i++ )
+			ApplicationContext loop = new ApplicationContext();
+			int ticks = 0;
+			using( Timer timer = new Timer() )
 			{
-				Application.DoEvents();
-				System.Threading.Thread.Sleep( 10 );
+				timer.Interval = 10;
+				timer.Tick += delegate { if( done( Panel( w ).Text ) || 100 < ++ticks ) loop.ExitThread(); };
+				timer.Start();
+				Application.Run( loop );
 			}
 		}
 
@@ -86,12 +99,7 @@ namespace FullScrCalc.Tests
 				XTestFakeKeyEvent( display, code, true, 0 );
 				XTestFakeKeyEvent( display, code, false, 0 );
 			}
-			XFlush( display );
-			for( int i = 0; i < 100 && Panel( w ).Text != shown; i++ )
-			{
-				Application.DoEvents();
-				System.Threading.Thread.Sleep( 10 );
-			}
+			Deliver( w, text => text == shown );
 			Assert.Equal( shown, Panel( w ).Text );
 		}
 
@@ -100,12 +108,16 @@ namespace FullScrCalc.Tests
 		{
 			MainWndPort w = OpenWindow();
 			w.Location = new Point( 40, 30 );
-			Label panel = Panel( w );
-			Point inside = w.PointToScreen( new Point( panel.Left + 10, panel.Top + 10 ) );
+			Application.DoEvents();
+			// A tap on the button that shows 7 gives it the focus, as a user's tap would.
+			Button seven = Ctl<Button>( w, "btn1" );
+			Point inside = seven.PointToScreen( new Point( seven.Width / 2, seven.Height / 2 ) );
 			XTestFakeMotionEvent( display, -1, inside.X, inside.Y, 0 );
-			w.Activate();
+			XTestFakeButtonEvent( display, 1, true, 0 );
+			XTestFakeButtonEvent( display, 1, false, 20 );
+			Deliver( w, text => text == "7" );
 
-			Type( w, "7.5 + 2", "7", "period", "5", "Down", "2" );
+			Type( w, "7.5 + 2", "period", "5", "Down", "2" );
 			Type( w, "10.5", "BackSpace", "3", "Return" );
 			Type( w, "7 -", "Left", "2", "Right", "3", "Up" );
 			Type( w, "5", "Delete", "4", "KP_Add", "1", "Return" );
