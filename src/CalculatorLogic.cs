@@ -799,15 +799,10 @@ namespace FullScrCalc
                             break;
                         }
 
-                        // 第2オペランドが未入力の場合は「0」を先頭に入力しない
-                        if ("0" == strInput)
+                        // As with the first operand, 0 can be entered but a leading zero is not kept.
+                        if ("0" == str2ndOperand)
                         {
-                            // With no digits entered yet, a leading zero is ignored, so the second
-                            // operand never starts with "0".
-                            if (0 != str2ndOperand.Length)
-                            {
-                                str2ndOperand += strInput;
-                            }
+                            str2ndOperand = strInput;
                         }
                         else
                         {

@@ -73,6 +73,14 @@ namespace FullScrCalc.Tests
 		}
 
 		[Fact]
+		public void SecondOperand_TakesZeroButNoLeadingZero()
+		{
+			Assert.Equal( "0", Shown( Enter( new CalculatorLogic(), "5", "*", "0", "=" ) ) );
+			Assert.Equal( "12", Shown( Enter( new CalculatorLogic(), "5", "+", "0", "7", "=" ) ) );
+			Assert.True( Enter( new CalculatorLogic(), "5", "/", "0", "=" ).IsError() );
+		}
+
+		[Fact]
 		public void Tax_AppliesOnlyWhereTheRulesAllow()
 		{
 			CalculatorLogic calc = new CalculatorLogic();
