@@ -271,6 +271,7 @@ namespace FullScrCalc
 			string			strText		= textLicenseKey.SelectedText;
 
 			textLicenseKey.SelectedText	= "";
+			textLicenseKey.ClearUndo();
 			Clipboard.SetDataObject(strText);
 		}
 
@@ -289,6 +290,7 @@ namespace FullScrCalc
 
 			// Replaces the selection, or inserts at the caret when nothing is selected.
 			textLicenseKey.SelectedText	= strText;
+			textLicenseKey.ClearUndo();
 		}
 
 		private void menuEditUndo_Click(object sender, EventArgs e)
@@ -299,6 +301,7 @@ namespace FullScrCalc
 		private void menuEditClear_Click(object sender, EventArgs e)
 		{
 			textLicenseKey.Text			= "";
+			textLicenseKey.ClearUndo();
 		}
 
 		private void menuCancel_Click(object sender, EventArgs e)

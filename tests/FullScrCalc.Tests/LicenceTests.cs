@@ -58,6 +58,19 @@ namespace FullScrCalc.Tests
 			text.Select( 0, 4 );
 			Menu( dialog, "menuEditCopy" );
 			Assert.Equal( "ABCD", Clipboard.GetDataObject().GetData( DataFormats.Text ) );
+
+			// the menu's own cut, paste and clear leave nothing to undo, as on .NET Framework
+			text.Select( 9, 9 );
+			foreach( string item in new[] { "menuEditCut", "menuEditPaste", "menuEditClear" } )
+			{
+				if( item == "menuEditPaste" ) text.Select( 0, 0 );
+				Menu( dialog, item );
+				string after = text.Text;
+				Call( dialog, "menuSoftKeyMenu_Popup", dialog, System.EventArgs.Empty );
+				Assert.False( Ctl<MenuItem>( dialog, "menuEditUndo" ).Enabled );
+				Menu( dialog, "menuEditUndo" );
+				Assert.Equal( after, text.Text );
+			}
 		}
 	}
 }
