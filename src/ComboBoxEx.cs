@@ -19,7 +19,8 @@ namespace FullScrCalc
 
 		/// <summary>
 		/// SelectedIndexChanged の先頭で呼ぶ。true ならイベントを無視すること。
-		/// A blank separator moves the selection back to the real item it came from.
+		/// A blank separator is passed over in the direction of the move, to the next real item;
+		/// where there is none beyond, the selection goes back to the real item it came from.
 		/// </summary>
 		public bool PreProcessIndexChanged()
 		{
@@ -28,7 +29,9 @@ namespace FullScrCalc
 			OptionWnd.ComboBoxItem	cbItem	= SelectedItem as OptionWnd.ComboBoxItem;
 			if( cbItem != null && string.IsNullOrEmpty( cbItem.Text ) && -1 == cbItem.ItemData )
 			{
-				if( objLastItem != null && Items.Contains( objLastItem ) ) SelectedItem = objLastItem;
+				int		iNext	= SelectedIndex + ( ( Items.IndexOf( objLastItem ) > SelectedIndex ) ? -1 : 1 );
+				if( 0 <= iNext && iNext < Items.Count ) SelectedIndex = iNext;
+				else if( objLastItem != null && Items.Contains( objLastItem ) ) SelectedItem = objLastItem;
 				return true;
 			}
 			objLastItem		= SelectedItem;

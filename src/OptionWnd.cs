@@ -1563,8 +1563,10 @@ namespace FullScrCalc
 			// double the blanks.
 			if( bModified == bInsert ) return;
 
-			// The selected item is selected again afterwards; Mono keeps the index, not the item.
+			// The selected item is selected again afterwards; Mono keeps the index, not the item,
+			// so the selection is dropped first and no blank is handed to the list's handler.
 			object	objSelected	= cbTarget.SelectedItem;
+			cbTarget.SelectedIndex	= -1;
 			if( bInsert )
 			{
 				// Inserting from index Count down to 0 puts a blank before every item and one

@@ -27,11 +27,17 @@ namespace FullScrCalc.Tests
 			OptionWnd.InsertBlankLineBetweenItems( list, true );
 
 			Assert.Equal( ComboBoxStyle.DropDownList, list.DropDownStyle );
-			list.SelectedItem = b;
+			// "", A, "", B, "": a blank is passed over in the direction of the move (Down, Up),
+			// and at either end the selection stays where it was
+			list.SelectedItem = a;
 			list.SelectedIndex = 2;
 			Assert.Same( b, list.SelectedItem );
+			list.SelectedIndex = 4;
+			list.SelectedIndex = 2;
+			Assert.Same( a, list.SelectedItem );
+			list.SelectedIndex = 0;
 			list.SelectedIndex = -1;
-			Assert.Equal( new object[] { b, b }, seen.ToArray() );
+			Assert.Equal( new object[] { a, b, b, a, a }, seen.ToArray() );
 		}
 
 		[Fact]

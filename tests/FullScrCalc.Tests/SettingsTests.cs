@@ -108,6 +108,22 @@ namespace FullScrCalc.Tests
 		}
 
 		[Fact]
+		public void NewRegistry_ButtonFontIsWhatTheDialogShowsAndOkKeepsIt()
+		{
+			MainWndPort w = OpenWindow();
+			Font before = Ctl<Button>( w, "btn5" ).Font;
+			OptionWnd d = OpenDialog();
+			Pick( d, "cbFontTarget", 1 );
+			Assert.Equal( before.Name, Ctl<ComboBox>( d, "cbFontName" ).Text );
+			Assert.Equal( new[] { (int) before.Size, (int) before.Style }, new[] { Picked( d, "cbFontSize" ), Picked( d, "cbFontStyle" ) } );
+			Close( d, "menuOK" );
+
+			// what ctxMenu_Settings_Click reads after OK
+			Call( w, "LoadFontSettings" );
+			Assert.Equal( before, Ctl<Button>( w, "btn5" ).Font );
+		}
+
+		[Fact]
 		public void Cancel_SavesNothing()
 		{
 			OptionWnd d = OpenDialog();
