@@ -63,7 +63,6 @@ namespace FullScrCalc.Tests
 			text.Select( 9, 9 );
 			foreach( string item in new[] { "menuEditCut", "menuEditPaste", "menuEditClear" } )
 			{
-				if( item == "menuEditPaste" ) text.Select( 0, 0 );
 				Menu( dialog, item );
 				string after = text.Text;
 				Call( dialog, "menuSoftKeyMenu_Popup", dialog, System.EventArgs.Empty );
