@@ -2148,6 +2148,10 @@ namespace FullScrCalc
 					{
 						gra.Dispose();
 					}
+					if (fnt != null)
+					{
+						fnt.Dispose();
+					}
 				}
 				break;
 			case (PanelHeightMode_Fixed):
@@ -2507,7 +2511,7 @@ namespace FullScrCalc
 
 		private void MainWndPort_DoubleClick(object sender, System.EventArgs e)
 		{
-			Close();
+			ExecuteCommand(iAction_DoubleTap);
 		}
 
 		/// <summary>
@@ -2785,6 +2789,7 @@ namespace FullScrCalc
 
 				labDisplayPanel.Visible = true;
 			}
+			dialog.Dispose();
 		}
 		#endregion
 
@@ -2881,6 +2886,7 @@ namespace FullScrCalc
 								labDisplayPanel.Font	 = fnt;
 								break;
 							}
+							fnt.Dispose();
 						}
 					}
 				}
@@ -3859,6 +3865,7 @@ namespace FullScrCalc
 			{
 				MessageBox.Show("ヘルプファイルのオープンに失敗しました。");
 			}
+			p.Dispose();
 		}
 
 		private void menuSKRHelp_VersionInfo_Click(object sender, System.EventArgs e)

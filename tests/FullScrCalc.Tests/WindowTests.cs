@@ -130,6 +130,7 @@ namespace FullScrCalc.Tests
 			Store( "Action_TapLeft", 0 );
 			Store( "Action_TapCenter", 2 );
 			Store( "Action_TapRight", 8 );
+			Store( "Action_DoubleTap", 0 );
 			MainWndPort w = OpenWindow();
 			w.Location = new Point( 40, 30 );
 			Application.DoEvents();
@@ -158,6 +159,13 @@ namespace FullScrCalc.Tests
 			Assert.Equal( "-4", Panel( w ).Text );
 			Tap( w, 0.4 );
 			Assert.Equal( "0", Panel( w ).Text );
+
+			// A second tap at the same point is a double tap: it runs its own action, and the window stays.
+			Press( w, "8" );
+			Tap( w, 0.6 );
+			Tap( w, 0.6 );
+			Assert.Equal( "0", Panel( w ).Text );
+			Assert.False( w.IsDisposed );
 		}
 
 		[Fact]
