@@ -711,7 +711,7 @@ namespace FullScrCalc
 
 			cbColorBasicColor.Items.Add( new ComboBoxItem( Properties.Resources.LabSystemColorControlText,		SystemColors.ControlText.ToArgb() ) );
 			cbColorBasicColor.Items.Add( new ComboBoxItem( Properties.Resources.LabSystemColorControlBackGround,	SystemColors.Control.ToArgb() ) );
-			cbColorBasicColor.Items.Add( new ComboBoxItem( Properties.Resources.LabSystemColorWindowBackGround,		SystemColors.WindowFrame.ToArgb() ) );
+			cbColorBasicColor.Items.Add( new ComboBoxItem( Properties.Resources.LabSystemColorWindowBackGround,		SystemColors.Window.ToArgb() ) );
 			cbColorBasicColor.Items.Add( new ComboBoxItem( "AliceBlue",				Color.AliceBlue.ToArgb() ) );
 			cbColorBasicColor.Items.Add( new ComboBoxItem( "LightCyan",				Color.LightCyan.ToArgb() ) );
 			cbColorBasicColor.Items.Add( new ComboBoxItem( "SkyBlue",				Color.SkyBlue.ToArgb() ) );
@@ -1095,8 +1095,8 @@ namespace FullScrCalc
 			foreach( ComboBoxItem cbItem in cbColorBasicColor.Items )
 			{
 				// Matching is done by ARGB value, so a colour equal in value to a named entry
-				// selects that entry.
-				if( colSelect.ToArgb() == cbItem.ItemData )
+				// selects that entry. A blank line (-1, as White is) is passed over.
+				if( colSelect.ToArgb() == cbItem.ItemData && !string.IsNullOrEmpty( cbItem.Text ) )
 				{
 					cbColorBasicColor.SelectedItem				= cbItem;
 					rdbtnBasicColor.Checked						= true;
@@ -1415,6 +1415,7 @@ namespace FullScrCalc
 				labPanelFixedHeightValue.Text	= InputIntegerDlg.Value.ToString();
 				bPanelSettingsModified				= true;
 			}
+			InputIntegerDlg.Dispose();
 		}
 
 		private void cbActionTrigger_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1431,8 +1432,8 @@ namespace FullScrCalc
 					foreach( ComboBoxItem cbItemHandler in cbActionHandler.Items )
 					{
 						// A stored handler with no matching item leaves the previous handler
-						// selection on screen unchanged.
-						if( cbItemHandler.ItemData == ah.Handler )
+						// selection on screen unchanged. A blank line (-1, as "none" is) is passed over.
+						if( cbItemHandler.ItemData == ah.Handler && !string.IsNullOrEmpty( cbItemHandler.Text ) )
 						{
 							// The flag stops cbActionFunction_SelectedIndexChanged from writing
 							// this programmatic selection back into the handler table as a user
@@ -1969,6 +1970,7 @@ namespace FullScrCalc
 				labActionSpendingTaxRate.Text	=InputIntegerDlg.Value.ToString();
 				bActionSettingsModified				= true;
 			}
+			InputIntegerDlg.Dispose();
 		}
 
 		private void menuBlankLineInMenu_Click(object sender, System.EventArgs e)
