@@ -243,9 +243,13 @@ namespace FullScrCalc
                 // 小数点以下計算時切り捨て(ver1.33)
                 if (bTurncate)
                 {
-                    // Decimal.Round uses banker's rounding, so at DecimalPoint 2 the value 2.345
-                    // becomes 2.34. This happens only when bTurncate is set.
-                    dblResult = Decimal.Round(dblResult, DecimalPoint); //ver1.33 小数点以下保持桁数
+                    // Digits below the minimum unit are cut off toward zero: at DecimalPoint 8, 2/3
+                    // gives 0.66666666. A result that has no such digits is left as it is.
+                    decimal dblFraction = dblResult % dblMinimumUnit;
+                    if (0 != dblFraction)
+                    {
+                        dblResult = Decimal.Round(dblResult - dblFraction, DecimalPoint); //ver1.33 小数点以下保持桁数
+                    }
                 }
                 // オーバーフロー判定
                 decimal dblChk = decimal.Truncate(dblResult);//ver1.33 整数部と小数部を分け、整数部の桁数で判断する。
@@ -915,9 +919,9 @@ namespace FullScrCalc
                 // 第2オペランド入力状態で消費税指定
                 case Status.Input2ndOpe:
                     // In the second-operand state, tax applies only when no second number has been
-                    // typed and DisplayMode is 0. It then acts on the pending first result, and
-                    // the operator is replaced.
-                    if ((0 == str2ndOperand.Length) && (0 == DisplayMode))
+                    // typed, as CanCalcurateSpendingTax reports. It then acts on the pending first
+                    // result, and the operator is replaced.
+                    if (0 == str2ndOperand.Length)
                     {
                         dbl2ndOperand = dblSpendingTax;
                         strOperator = strTaxOperator;

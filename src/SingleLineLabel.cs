@@ -17,8 +17,11 @@ namespace FullScrCalc
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs pe)
 		{
-			pe.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), 
-			                       0, 0);
+			using (SolidBrush brush = new SolidBrush(ForeColor))
+			{
+				pe.Graphics.DrawString(Text, Font, brush, 
+				                       0, 0);
+			}
 		}
 	}
 }

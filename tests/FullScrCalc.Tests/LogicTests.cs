@@ -98,7 +98,7 @@ namespace FullScrCalc.Tests
 
 			calc.SetDisplayMode( 1 );
 			Enter( calc, "C", "9", "+", "TaxIn" );
-			Assert.Equal( "9 +", Shown( calc ) );
+			Assert.Equal( "9.9", Shown( calc ) );
 		}
 
 		[Fact]
