@@ -190,8 +190,8 @@ namespace FullScrCalc
 		private System.Windows.Forms.MenuItem menuItem36;
 		private System.Windows.Forms.MenuItem menuItem37;
 		private System.Windows.Forms.MenuItem menuItem38;
-		private System.Windows.Forms.MenuItem menuSKRTax_Include_BW;
-		private System.Windows.Forms.MenuItem menuSKRTax_Exclude_BW;
+		private System.Windows.Forms.MenuItem menuSKRTax_Include_WB;
+		private System.Windows.Forms.MenuItem menuSKRTax_Exclude_WB;
 		private System.Windows.Forms.MenuItem menuItem10;
 		private System.Windows.Forms.MenuItem menuSKRTax_Include;
 		private System.Windows.Forms.MenuItem menuSKRTax_Exclude;
@@ -290,7 +290,7 @@ namespace FullScrCalc
 			this.menuItem17 = new System.Windows.Forms.MenuItem();
 			this.menuSKRReverse_WB = new System.Windows.Forms.MenuItem();
 			this.menuItem18 = new System.Windows.Forms.MenuItem();
-			this.menuSKRTax_Exclude_BW = new System.Windows.Forms.MenuItem();
+			this.menuSKRTax_Exclude_WB = new System.Windows.Forms.MenuItem();
 			this.menuItem16 = new System.Windows.Forms.MenuItem();
 			this.menuSKRClear_WB = new System.Windows.Forms.MenuItem();
 			this.menuItem8 = new System.Windows.Forms.MenuItem();
@@ -298,7 +298,7 @@ namespace FullScrCalc
 			this.menuItem34 = new System.Windows.Forms.MenuItem();
 			this.menuSKRBackSpace_WB = new System.Windows.Forms.MenuItem();
 			this.menuItem4 = new System.Windows.Forms.MenuItem();
-			this.menuSKRTax_Include_BW = new System.Windows.Forms.MenuItem();
+			this.menuSKRTax_Include_WB = new System.Windows.Forms.MenuItem();
 			this.menuItem10 = new System.Windows.Forms.MenuItem();
 			this.menuItem22 = new System.Windows.Forms.MenuItem();
 			this.menuItem5 = new System.Windows.Forms.MenuItem();
@@ -500,7 +500,7 @@ namespace FullScrCalc
 			// 
 			this.menuSoftKeyRight_WB.MenuItems.Add(this.menuSKRSubMenu_WB);
 			this.menuSoftKeyRight_WB.MenuItems.Add(this.menuItem4);
-			this.menuSoftKeyRight_WB.MenuItems.Add(this.menuSKRTax_Include_BW);
+			this.menuSoftKeyRight_WB.MenuItems.Add(this.menuSKRTax_Include_WB);
 			this.menuSoftKeyRight_WB.MenuItems.Add(this.menuItem10);
 			this.menuSoftKeyRight_WB.MenuItems.Add(this.menuItem22);
 			this.menuSoftKeyRight_WB.MenuItems.Add(this.menuItem5);
@@ -520,7 +520,7 @@ namespace FullScrCalc
 			this.menuSKRSubMenu_WB.MenuItems.Add(this.menuItem17);
 			this.menuSKRSubMenu_WB.MenuItems.Add(this.menuSKRReverse_WB);
 			this.menuSKRSubMenu_WB.MenuItems.Add(this.menuItem18);
-			this.menuSKRSubMenu_WB.MenuItems.Add(this.menuSKRTax_Exclude_BW);
+			this.menuSKRSubMenu_WB.MenuItems.Add(this.menuSKRTax_Exclude_WB);
 			this.menuSKRSubMenu_WB.MenuItems.Add(this.menuItem16);
 			this.menuSKRSubMenu_WB.MenuItems.Add(this.menuSKRClear_WB);
 			this.menuSKRSubMenu_WB.MenuItems.Add(this.menuItem8);
@@ -548,10 +548,10 @@ namespace FullScrCalc
 			// 
 			resources.ApplyResources(this.menuItem18, "menuItem18");
 			// 
-			// menuSKRTax_Exclude_BW
+			// menuSKRTax_Exclude_WB
 			// 
-			resources.ApplyResources(this.menuSKRTax_Exclude_BW, "menuSKRTax_Exclude_BW");
-			this.menuSKRTax_Exclude_BW.Click += new System.EventHandler(this.menuSKRTax_Exclude_Click);
+			resources.ApplyResources(this.menuSKRTax_Exclude_WB, "menuSKRTax_Exclude_WB");
+			this.menuSKRTax_Exclude_WB.Click += new System.EventHandler(this.menuSKRTax_Exclude_Click);
 			// 
 			// menuItem16
 			// 
@@ -584,10 +584,10 @@ namespace FullScrCalc
 			// 
 			resources.ApplyResources(this.menuItem4, "menuItem4");
 			// 
-			// menuSKRTax_Include_BW
+			// menuSKRTax_Include_WB
 			// 
-			resources.ApplyResources(this.menuSKRTax_Include_BW, "menuSKRTax_Include_BW");
-			this.menuSKRTax_Include_BW.Click += new System.EventHandler(this.menuSKRTax_Include_Click);
+			resources.ApplyResources(this.menuSKRTax_Include_WB, "menuSKRTax_Include_WB");
+			this.menuSKRTax_Include_WB.Click += new System.EventHandler(this.menuSKRTax_Include_Click);
 			// 
 			// menuItem10
 			// 
@@ -1711,7 +1711,7 @@ namespace FullScrCalc
 
 		#region ロード時の初期化
 
-		const	  int	PanelFixedHeihgt_Default	 = 13;
+		const	  int	PanelFixedHeihgt_Default	 = Consts.Default.PanelFixedHeight;
 		/// <summary>
 		/// Used only in fixed panel-height mode and replaced by LoadPanelSettings at load.
 		/// </summary>
@@ -1747,7 +1747,7 @@ namespace FullScrCalc
 		//		3:上詰め時の電卓ボタンレイアウト
 		//		4:中央詰め時の電卓ボタンレイアウト
 		//		5:下詰め時の電卓ボタンレイアウト
-		private const int  	ButtonLayoutStyle_Default	 = 4;
+		private const int  	ButtonLayoutStyle_Default	 = Consts.Default.ButtonLayoutStyle;
 		/// <summary>
 		/// Valid values are 0–5, as listed above, and are stored in the registry as
 		/// "ButtonLayoutPort".
@@ -1772,11 +1772,11 @@ namespace FullScrCalc
 		//		7:%要求
 		//		8:＋／−切り替え要求
 		//		9:後退要求
-		private	int		iAction_Right2Left			 =  9
-		,				iAction_TapLeft				 =  2
-		,				iAction_TapCenter			 =  2
-		,				iAction_TapRight			 =  6
-		,				iAction_DoubleTap			 =  5;
+		private	int		iAction_Right2Left			 =  Consts.Default.Action_Right2Left
+		,				iAction_TapLeft				 =  Consts.Default.Action_TapLeft
+		,				iAction_TapCenter			 =  Consts.Default.Action_TapCenter
+		,				iAction_TapRight			 =  Consts.Default.Action_TapRight
+		,				iAction_DoubleTap			 =  Consts.Default.Action_DoubleTap;
 
 		//	色の初期化
 		private Color
@@ -1978,21 +1978,19 @@ namespace FullScrCalc
 		}
 		private void LoadColorSettings()
 		{
-			// Color slots: 0 and 1 are the button text and back colors, 2 the button shadow, 3 the
-			// form background, and 4–7 the panel's normal and overflow text and back colors.
-			colPanelFont_Normal			 = OptionWnd.GetColor( 4 );
-			colPanelFont_Over			 = OptionWnd.GetColor( 5 );
-			colPanelBackGround_Normal	 = OptionWnd.GetColor( 6 );
-			colPanelBackGround_Over		 = OptionWnd.GetColor( 7 );
+			colPanelFont_Normal			 = OptionWnd.GetColor( Consts.SettingMode.ColorSettingTarget_PanelFont_Normal );
+			colPanelFont_Over			 = OptionWnd.GetColor( Consts.SettingMode.ColorSettingTarget_PanelFont_Over );
+			colPanelBackGround_Normal	 = OptionWnd.GetColor( Consts.SettingMode.ColorSettingTarget_PanelBackGround_Normal );
+			colPanelBackGround_Over		 = OptionWnd.GetColor( Consts.SettingMode.ColorSettingTarget_PanelBackGround_Over );
 
 			labDisplayPanel.ForeColor	 = colPanelFont_Normal;
 			labDisplayPanel.BackColor	 = colPanelBackGround_Normal;
 
-			this.BackColor				 = OptionWnd.GetColor(3);
-			colButtonShadow				 = OptionWnd.GetColor(2);
+			this.BackColor				 = OptionWnd.GetColor(Consts.SettingMode.ColorSettingTarget_WindowBackGround);
+			colButtonShadow				 = OptionWnd.GetColor(Consts.SettingMode.ColorSettingTarget_ButtonShadow);
 
-			Color	colButtonNumFore	 = OptionWnd.GetColor(0);
-			Color	colButtonNumBack	 = OptionWnd.GetColor(1);
+			Color	colButtonNumFore	 = OptionWnd.GetColor(Consts.SettingMode.ColorSettingTarget_ButtonFont);
+			Color	colButtonNumBack	 = OptionWnd.GetColor(Consts.SettingMode.ColorSettingTarget_ButtonBackGround);
 
 			// Only buttons already in arPanelLayout get colors, so the list must be filled first.
 			foreach ( Button btn in arPanelLayout )
@@ -2003,7 +2001,7 @@ namespace FullScrCalc
 		}
 		private void LoadFontSettings()
 		{
-			Font fnt		 = OptionWnd.GetFont(0);
+			Font fnt		 = OptionWnd.GetFont(Consts.SettingMode.FontSettingTarget_Panel);
 			if ( null != fnt )
 			{
 
@@ -2019,7 +2017,7 @@ namespace FullScrCalc
 			foreach ( Button btn in arPanelLayout )
 			{
 				// A missing button font leaves each button's designer font in place.
-				fnt				 = OptionWnd.GetFont(1);
+				fnt				 = OptionWnd.GetFont(Consts.SettingMode.FontSettingTarget_Button);
 				if ( null != fnt )
 				{
 					btn.Font	 = fnt;
@@ -2061,19 +2059,19 @@ namespace FullScrCalc
 
 		#region リサイズイベント
 
-		const	  int	PanelHeightMode_Default		 = 0;
-        const int PanelHeightMode_Ratio = 1;
-		const	  int	PanelHeightMode_Fixed		 = 2;
+		const	  int	PanelHeightMode_Default		 = Consts.SettingMode.PanelHeightMode_FitFont;
+        const int PanelHeightMode_Ratio = Consts.SettingMode.PanelHeightMode_SameAsButtonHeight;
+		const	  int	PanelHeightMode_Fixed		 = Consts.SettingMode.PanelHeightMode_Fixed;
 
 		/// <summary>
 		/// LoadPanelSettings overwrites this at load and after Settings. Resize_Sub compares it
 		/// with PrevPanelHeightMode, so a mode change alone forces a new layout.
 		/// </summary>
 		private   int	PanelHeightMode				 = PanelHeightMode_Default;
-		private   int	PanelFontStyleDefault		 = 1;
-		private   float	PanelFontSizeDefault		 = 24F;
+		private   int	PanelFontStyleDefault		 = Consts.Default.FontStyle_Panel;
+		private   float	PanelFontSizeDefault		 = Consts.Default.FontSize_Panel;
 
-		private   string	PanelFontNameDefault	 = "Tahoma";
+		private   string	PanelFontNameDefault	 = Consts.Default.FontName_Panel;
 
         /// <summary>
         ///		サイズ調整は時間がかかると分かったので
@@ -2120,7 +2118,7 @@ namespace FullScrCalc
 			switch ( PanelHeightMode )
 			{
 			case (PanelHeightMode_Default):
-				Font fnt	 = OptionWnd.GetFont(0);
+				Font fnt	 = OptionWnd.GetFont(Consts.SettingMode.FontSettingTarget_Panel);
 				Graphics gra = null;
 				try
 				{
@@ -2129,7 +2127,7 @@ namespace FullScrCalc
 					{
 						fnt			 = new Font(
 							this.labDisplayPanel.Font.Name,
-							24F,
+							Consts.Default.FontSize_Panel,
 							this.labDisplayPanel.Font.Style);
 					}
 
@@ -2162,10 +2160,10 @@ namespace FullScrCalc
 
 			//	パネルの調整
 			labDisplayPanel.Location
-				= new Point(4, 4);
+				= new Point(Consts.Parameter.Pad_EdgCtrl_X, Consts.Parameter.Pad_EdgCtrl_Y);
 			// The panel spans the form width minus a 4-pixel margin on each side.
 			labDisplayPanel.Width
-				= this.Width - (4*2);
+				= this.Width - (Consts.Parameter.Pad_EdgCtrl_X*2);
 
 			// In ratio mode the panel becomes one of six equal rows and the buttons fill the other
 			// five. The space left under the panel's top, minus 18 for the menu and a margin of 4,
@@ -2180,10 +2178,10 @@ namespace FullScrCalc
 				iH	-= 18;
 			    iH  -= 4;
 			    iH  /= 6;
-			    if (iH < 16)
+			    if (iH < Consts.Parameter.ButtonHeight_Min)
 			    {
 			        //	ボタン高が小さすぎる
-			        iH  = 16;
+			        iH  = Consts.Parameter.ButtonHeight_Min;
 					//	※入らないかもしれないが入るように調整するしかない
 			    }
 
@@ -2201,10 +2199,10 @@ namespace FullScrCalc
 			    iH  -= 15;
 			    iH  -= 4;
 			    iH  /= 5;
-			    if (iH < 16)
+			    if (iH < Consts.Parameter.ButtonHeight_Min)
 			    {
 			        //	ボタン高が小さすぎる
-			        iH  = 16;
+			        iH  = Consts.Parameter.ButtonHeight_Min;
 					//	※入らないかもしれないが入るように調整するしかない
 			    }
 			}
@@ -2221,17 +2219,17 @@ namespace FullScrCalc
 
 			//	ボタンの調整(５行３列)
 			for (	int iArrayLocation = 0;
-					iArrayLocation < 5;
+					iArrayLocation < Consts.Parameter.PanelLineCount;
 					iArrayLocation ++)
 			{
 				for (	int	iCounter = 0;
-						iCounter < 3;
+						iCounter < Consts.Parameter.PanelRowCount;
 						iCounter ++ )
 				{
 					// Row r, column c sits at x = c*(iW+3)+4 and y = r*(iH+3)+3+panel bottom.
 					// Indexes past the end of arPanelLayout are skipped, so a shorter list leaves
 					// the later cells empty.
-					int		iIndex = iArrayLocation*3
+					int		iIndex = iArrayLocation*Consts.Parameter.PanelRowCount
 						+ iCounter;
 					if ( iIndex < arPanelLayout.Count )
 					{
@@ -2248,10 +2246,10 @@ namespace FullScrCalc
 
 							//	配置を変える
 							ctrl.Location	= new Point(
-								iCounter * (iW + 3)
-									+ 4,
-								iArrayLocation * (iH + 3)
-									+ 3
+								iCounter * (iW + Consts.Parameter.Pad_CtrlCtrl_X)
+									+ Consts.Parameter.Pad_EdgCtrl_X,
+								iArrayLocation * (iH + Consts.Parameter.Pad_CtrlCtrl_Y)
+									+ Consts.Parameter.Pad_CtrlCtrl_Y
 									+ iStartY
 								);
 						}
@@ -2273,21 +2271,21 @@ namespace FullScrCalc
 
 			// Shadows are placed after the buttons, because they copy each button's final location
 			// and size.
-			MakeCtrlShadow(btn0, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btn1, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btn2, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btn3, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btn4, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btn5, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btn6, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btn7, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btn8, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btn9, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btnDot, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btnPlus, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btnMinus, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btnMulti, 1, colButtonShadow, 1);
-			MakeCtrlShadow(btnDevide, 1, colButtonShadow, 1);
+			MakeCtrlShadow(btn0, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btn1, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btn2, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btn3, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btn4, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btn5, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btn6, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btn7, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btn8, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btn9, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btnDot, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btnPlus, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btnMinus, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btnMulti, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
+			MakeCtrlShadow(btnDevide, Consts.Type.ShadowTypeRightBottom, colButtonShadow, Consts.Parameter.CtrlShadowWeight);
 
 			this.Enabled		 = true;
 			Cursor.Current		 = Cursors.Default;
@@ -2337,7 +2335,7 @@ namespace FullScrCalc
 				//	有効アクションハンドラを企画毎に処理する
 				//	アクションハンドラ失敗処理は正しく処理できるものだと考えて
 				//	無視する
-				if (	-1 == iAction_TapCenter )
+				if (	Consts.SettingMode.Action_Non == iAction_TapCenter )
 				{
 					//	左右分割
 					if ( ptTap.X < this.Width/2 )
@@ -2383,28 +2381,28 @@ namespace FullScrCalc
 
 			switch ( iActionHandler )
 			{
-				case 2:		//	計算
+				case Consts.SettingMode.Action_Enter:		//	計算
 					calcLogic.PressButton("=");
 
 					bProcessed = true;
 					bDispUpdate = true;
 					bAllzero	 = true;
 					break;
-				case 0:		//	クリア
+				case Consts.SettingMode.Action_C:		//	クリア
 					calcLogic.PressButton("C");
 
 					bProcessed = true;
 					bDispUpdate = true;
 					bAllzero	 = true;
 					break;
-				case 1:		//	クリアエントリー
+				case Consts.SettingMode.Action_CE:		//	クリアエントリー
 					calcLogic.PressButton("CE");
 
 					bProcessed = true;
 					bDispUpdate = true;
 					bAllzero	 = false;
 					break;
-				case 9:		//	後退
+				case Consts.SettingMode.Action_BS:		//	後退
 					calcLogic.PressButton("BS");
 					// The flash runs before the display is rewritten, so it shows on the old text.
 					FlushPanel();
@@ -2413,21 +2411,21 @@ namespace FullScrCalc
 					bDispUpdate = true;
 					bAllzero	 = false;
 					break;
-				case 7:		//	%
+				case Consts.SettingMode.Action_Percent:		//	%
 					calcLogic.PressButton("%");
 
 					bProcessed = true;
 					bDispUpdate = true;
 					bAllzero	 = true;
 					break;
-				case 8:		//	＋／−
+				case Consts.SettingMode.Action_PlusMinus:		//	＋／−
 					calcLogic.ReverseValue();
 
 					bProcessed = true;
 					bDispUpdate = true;
 					bAllzero	 = false;
 					break;
-				case 6:		//	メニュー
+				case Consts.SettingMode.Action_ShowMenu:		//	メニュー
 					// The context menu opens at the tap position, using the same menu set as
 					// this.ContextMenu.
 					Point posA	 = this.PointToClient(Cursor.Position);
@@ -2442,21 +2440,21 @@ namespace FullScrCalc
 					}
 					bProcessed = true;
 					break;
-				case 4:		//	消費税外数
+				case Consts.SettingMode.Action_ExcludeTax:		//	消費税外数
 					calcLogic.PressButton("TaxEx");
 
 					bProcessed = true;
 					bDispUpdate = true;
 					bAllzero	 = true;
 					break;
-				case 3:		//	消費税加算
+				case Consts.SettingMode.Action_IncludeTax:		//	消費税加算
 					calcLogic.PressButton("TaxIn");
 
 					bProcessed = true;
 					bDispUpdate = true;
 					bAllzero	 = true;
 					break;
-				case 5:		//	フルスクリーン
+				case Consts.SettingMode.Action_ToggleFullScr:		//	フルスクリーン
 					//	FullScreenに切り替え
 					FullScreenMode( null != this.Menu );
 					bProcessed = false;
@@ -2649,7 +2647,7 @@ namespace FullScrCalc
 					break;
 				//	%、＋／−は効果なし
 				default:
-					if ( 0 == iStatus )
+					if ( CalculatorLogic.Status.Initial == iStatus )
 					{
 						ResetDisplayPanelFont();
 					}
@@ -2699,7 +2697,7 @@ namespace FullScrCalc
 					break;
 				//	%、＋／−は効果なし
 				default:
-					if ( 0 == iStatus )
+					if ( CalculatorLogic.Status.Initial == iStatus )
 					{
 						ResetDisplayPanelFont();
 					}
@@ -3102,7 +3100,7 @@ namespace FullScrCalc
 				Size		sizeShadowSize;
 				//	ここからがスタイル毎の描画変化を出力する
 				//	・影は太らせる＝外側にサイズ変更をする
-				if ( 2 == ShadowType )
+				if ( Consts.Type.ShadowTypeFrame == ShadowType )
 				{
 					//	影の位置はボタン位置から外側にずらす
 					ptShadowPos		 = new Point(
@@ -3176,7 +3174,7 @@ namespace FullScrCalc
 		/// </summary>
 		private void SetButtonLayoutStyle(int iStyle)
 		{
-			if (1 == iStyle)
+			if (Consts.SettingMode.ButtonLayoutPhoneCenter == iStyle)
 			{
 				//	オプションの表示に反映させる
 				this.cxtMenu_LayoutPhoneCenter_WB.Checked	 = true;
@@ -3199,7 +3197,7 @@ namespace FullScrCalc
 				btnMulti.Tag	 = btnMulti.Text		 = "*";
 				btnDevide.Tag	 = btnDevide.Text		 = "/";
 			}
-			else if ( 4 == iStyle )
+			else if ( Consts.SettingMode.ButtonLayoutCalcCenter == iStyle )
 			{
 				//	オプションの表示に反映させる
 				this.cxtMenu_LayoutCalcCenter_WB.Checked	 = true;
@@ -3222,7 +3220,7 @@ namespace FullScrCalc
 				btnMulti.Tag	 = btnMulti.Text		 = "*";
 				btnDevide.Tag	 = btnDevide.Text		 = "/";
 			}
-			else if ( 0 == iStyle )
+			else if ( Consts.SettingMode.ButtonLayoutPhoneTop == iStyle )
 			{
 				//	オプションの表示に反映させる
 				this.cxtMenu_LayoutPhoneTop_WB.Checked	 = true;
@@ -3245,7 +3243,7 @@ namespace FullScrCalc
 				btnMulti.Tag		 = btnMulti.Text		 = "/";
 				btnDevide.Tag		 = btnDevide.Text		 = "*";
 			}
-			else if ( 3 == iStyle )
+			else if ( Consts.SettingMode.ButtonLayoutCalcTop == iStyle )
 			{
 				//	オプションの表示に反映させる
 				this.cxtMenu_LayoutCalcTop_WB.Checked	 = true;
@@ -3268,7 +3266,7 @@ namespace FullScrCalc
 				btnMulti.Tag		 = btnMulti.Text		 = "/";
 				btnDevide.Tag		 = btnDevide.Text		 = "*";
 			}
-			else if ( 2 == iStyle )
+			else if ( Consts.SettingMode.ButtonLayoutPhoneBottom == iStyle )
 			{
 				//	オプションの表示に反映させる
 				this.cxtMenu_LayoutPhoneBottom_WB.Checked	 = true;
@@ -3319,37 +3317,37 @@ namespace FullScrCalc
 		{
 			// Each layout item stores the style and rebuilds the captions at once. Positions do
 			// not change, and the style is saved to the registry only on closing.
-			ButtonLayoutStyle		 = 0;
+			ButtonLayoutStyle		 = Consts.SettingMode.ButtonLayoutPhoneTop;
 			SetButtonLayoutStyle(ButtonLayoutStyle);
 		}
 
 		private void menuLayoutPhoneCenter_Click(object sender, System.EventArgs e)
 		{
-			ButtonLayoutStyle		 = 1;
+			ButtonLayoutStyle		 = Consts.SettingMode.ButtonLayoutPhoneCenter;
 			SetButtonLayoutStyle(ButtonLayoutStyle);
 		}
 
 		private void menuLayoutPhoneBottom_Click(object sender, System.EventArgs e)
 		{
-			ButtonLayoutStyle		 = 2;
+			ButtonLayoutStyle		 = Consts.SettingMode.ButtonLayoutPhoneBottom;
 			SetButtonLayoutStyle(ButtonLayoutStyle);
 		}
 
 		private void menuLayoutCalcTop_Click(object sender, System.EventArgs e)
 		{
-			ButtonLayoutStyle		 = 3;
+			ButtonLayoutStyle		 = Consts.SettingMode.ButtonLayoutCalcTop;
 			SetButtonLayoutStyle(ButtonLayoutStyle);
 		}
 
 		private void menuLayoutCalcCenter_Click(object sender, System.EventArgs e)
 		{
-			ButtonLayoutStyle		 = 4;
+			ButtonLayoutStyle		 = Consts.SettingMode.ButtonLayoutCalcCenter;
 			SetButtonLayoutStyle(ButtonLayoutStyle);
 		}
 
 		private void menuLayoutCalcBottom_Click(object sender, System.EventArgs e)
 		{
-			ButtonLayoutStyle		 = 5;
+			ButtonLayoutStyle		 = Consts.SettingMode.ButtonLayoutCalcBottom;
 			SetButtonLayoutStyle(ButtonLayoutStyle);
 		}
 
@@ -3674,7 +3672,7 @@ namespace FullScrCalc
 					break;
 			}
 
-			menuSKRTax_Include_BW.Enabled				 =
+			menuSKRTax_Include_WB.Enabled				 =
 				calcLogic.CanCalcurateSpendingTax();
 
 			//	体験版時間切れの停止チェック
@@ -3724,31 +3722,31 @@ namespace FullScrCalc
 			this.menuSKRLayout_PhoneBottom.Checked	 = false;
 			switch ( this.ButtonLayoutStyle )
 			{
-				case 1:
+				case Consts.SettingMode.ButtonLayoutPhoneCenter:
 					this.cxtMenu_LayoutPhoneCenter_WB.Checked	 = true;
 					this.cxtMenu_LayoutPhoneCenter.Checked	 = true;
 					this.menuSKRLayout_PhoneCenter_WB.Checked	 = true;
 					this.menuSKRLayout_PhoneCenter.Checked	 = true;
 					break;
-				case 4:
+				case Consts.SettingMode.ButtonLayoutCalcCenter:
 					this.cxtMenu_LayoutCalcCenter_WB.Checked	 = true;
 					this.cxtMenu_LayoutCalcCenter.Checked	 = true;
 					this.menuSKRLayout_CalcCenter_WB.Checked	 = true;
 					this.menuSKRLayout_CalcCenter.Checked	 = true;
 					break;
-				case 0:
+				case Consts.SettingMode.ButtonLayoutPhoneTop:
 					this.cxtMenu_LayoutPhoneTop_WB.Checked	 = true;
 					this.cxtMenu_LayoutPhoneTop.Checked	 = true;
 					this.menuSKRLayout_PhoneTop_WB.Checked	 = true;
 					this.menuSKRLayout_PhoneTop.Checked	 = true;
 					break;
-				case 3:
+				case Consts.SettingMode.ButtonLayoutCalcTop:
 					this.cxtMenu_LayoutCalcTop_WB.Checked	 = true;
 					this.cxtMenu_LayoutCalcTop.Checked		 = true;
 					this.menuSKRLayout_CalcTop_WB.Checked	 = true;
 					this.menuSKRLayout_CalcTop.Checked	 = true;
 					break;
-				case 2:
+				case Consts.SettingMode.ButtonLayoutPhoneBottom:
 					this.cxtMenu_LayoutPhoneBottom_WB.Checked	 = true;
 					this.cxtMenu_LayoutPhoneBottom.Checked	 = true;
 					this.menuSKRLayout_PhoneBottom_WB.Checked	 = true;
@@ -3805,7 +3803,7 @@ namespace FullScrCalc
 		{
 			menuSKRPercent_WB.Enabled			= calcLogic.CanCalcuratePercent();
 			menuSKRReverse_WB.Enabled			= calcLogic.CanCalcurateReverseSign();
-			this.menuSKRTax_Exclude_BW.Enabled		= calcLogic.CanCalcurateSpendingTax();
+			this.menuSKRTax_Exclude_WB.Enabled		= calcLogic.CanCalcurateSpendingTax();
 		}	
 
 		private void menuSKRSubMenu_Popup(object sender, System.EventArgs e)

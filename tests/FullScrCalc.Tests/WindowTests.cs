@@ -283,15 +283,15 @@ namespace FullScrCalc.Tests
 			MainWndPort w = OpenWindow();
 
 			Press( w, "100" );
-			Menu( w, "menuSKRTax_Include_BW" );
+			Menu( w, "menuSKRTax_Include_WB" );
 			Assert.Equal( "108", Panel( w ).Text );
 			Menu( w, "menuSKRClear" );
 			Press( w, "100" );
-			Menu( w, "menuSKRTax_Include_BW" );
+			Menu( w, "menuSKRTax_Include_WB" );
 			Assert.Equal( "108", Panel( w ).Text );
 			Menu( w, "menuSKRClearEntry_WB" );
 			Press( w, "50" );
-			Menu( w, "menuSKRTax_Include_BW" );
+			Menu( w, "menuSKRTax_Include_WB" );
 			Assert.Equal( "54", Panel( w ).Text );
 		}
 
