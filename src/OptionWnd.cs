@@ -306,26 +306,26 @@ namespace FullScrCalc
 			arCustomColors.Add( new CustomColor( btnCustomColor2, Color.Transparent ) );
 			arCustomColors.Add( new CustomColor( btnCustomColor3, Color.Transparent ) );
 			arCustomColors.Add( new CustomColor( btnCustomColor4, Color.Transparent ) );
-			arColorSettingTargets.Add( new ColorSettingTarget( 0, "Color_ButtonFont",			Consts.Default.Color_ButtonFont ) );
-			arColorSettingTargets.Add( new ColorSettingTarget( 1, "Color_ButtonBackGround",		Consts.Default.Color_ButtonBackGround ) );
-			arColorSettingTargets.Add( new ColorSettingTarget( 2, "Color_ButtonShadow",			Consts.Default.Color_ButtonShadow ) );
-			arColorSettingTargets.Add( new ColorSettingTarget( 3, "Color_WindowBackGround",		Consts.Default.Color_WindowBackGround ) );
-			arColorSettingTargets.Add( new ColorSettingTarget( 4, "Color_PanelFont_Normal",		Consts.Default.Color_PanelFont_Normal ) );
-			arColorSettingTargets.Add( new ColorSettingTarget( 5, "Color_PanelFont_Over",		Consts.Default.Color_PanelFont_Over ) );
-			arColorSettingTargets.Add( new ColorSettingTarget( 6, "Color_PanelBackGround_Normal",Consts.Default.Color_PanelBackGround_Normal ) );
-			arColorSettingTargets.Add( new ColorSettingTarget( 7, "Color_PanelBackGround_Over",	Consts.Default.Color_PanelBackGround_Over ) );
+			arColorSettingTargets.Add( new ColorSettingTarget( Consts.SettingMode.ColorSettingTarget_ButtonFont, "Color_ButtonFont",			Consts.Default.Color_ButtonFont ) );
+			arColorSettingTargets.Add( new ColorSettingTarget( Consts.SettingMode.ColorSettingTarget_ButtonBackGround, "Color_ButtonBackGround",		Consts.Default.Color_ButtonBackGround ) );
+			arColorSettingTargets.Add( new ColorSettingTarget( Consts.SettingMode.ColorSettingTarget_ButtonShadow, "Color_ButtonShadow",			Consts.Default.Color_ButtonShadow ) );
+			arColorSettingTargets.Add( new ColorSettingTarget( Consts.SettingMode.ColorSettingTarget_WindowBackGround, "Color_WindowBackGround",		Consts.Default.Color_WindowBackGround ) );
+			arColorSettingTargets.Add( new ColorSettingTarget( Consts.SettingMode.ColorSettingTarget_PanelFont_Normal, "Color_PanelFont_Normal",		Consts.Default.Color_PanelFont_Normal ) );
+			arColorSettingTargets.Add( new ColorSettingTarget( Consts.SettingMode.ColorSettingTarget_PanelFont_Over, "Color_PanelFont_Over",		Consts.Default.Color_PanelFont_Over ) );
+			arColorSettingTargets.Add( new ColorSettingTarget( Consts.SettingMode.ColorSettingTarget_PanelBackGround_Normal, "Color_PanelBackGround_Normal",Consts.Default.Color_PanelBackGround_Normal ) );
+			arColorSettingTargets.Add( new ColorSettingTarget( Consts.SettingMode.ColorSettingTarget_PanelBackGround_Over, "Color_PanelBackGround_Over",	Consts.Default.Color_PanelBackGround_Over ) );
 
 			// List order does not matter. Lookups go by TaragetID.
-			arFontSettingTargets.Add( new FontSettingTarget( 1, "FontSetting_Button" ) );
-			arFontSettingTargets.Add( new FontSettingTarget( 0, "FontSetting_Panel" ) );
+			arFontSettingTargets.Add( new FontSettingTarget( Consts.SettingMode.FontSettingTarget_Button, "FontSetting_Button" ) );
+			arFontSettingTargets.Add( new FontSettingTarget( Consts.SettingMode.FontSettingTarget_Panel, "FontSetting_Panel" ) );
 
 			// These handlers are the defaults used when the registry holds nothing. They match the
 			// defaults in GetActionHandlerSettings.
-			arActionHandlers.Add( new ActionHandler( "Action_Left2Right",		1,	0 ) );
-			arActionHandlers.Add( new ActionHandler( "Action_Right2Left",		0,	9 ) );
-			arActionHandlers.Add( new ActionHandler( "Action_TapLeft",			3,	2 ) );
-			arActionHandlers.Add( new ActionHandler( "Action_TapCenter",		4,	2 ) );
-			arActionHandlers.Add( new ActionHandler( "Action_TapRight",			2,	6 ) );
+			arActionHandlers.Add( new ActionHandler( "Action_Left2Right",		Consts.SettingMode.ActionTrigger_Left2Right,	Consts.Default.Action_Left2Right ) );
+			arActionHandlers.Add( new ActionHandler( "Action_Right2Left",		Consts.SettingMode.ActionTrigger_Right2Left,	Consts.Default.Action_Right2Left ) );
+			arActionHandlers.Add( new ActionHandler( "Action_TapLeft",			Consts.SettingMode.ActionTrigger_TapLeft,		Consts.Default.Action_TapLeft ) );
+			arActionHandlers.Add( new ActionHandler( "Action_TapCenter",		Consts.SettingMode.ActionTrigger_TapCenter,		Consts.Default.Action_TapCenter ) );
+			arActionHandlers.Add( new ActionHandler( "Action_TapRight",			Consts.SettingMode.ActionTrigger_TapRight,		Consts.Default.Action_TapRight ) );
 		}
 		#region オーバーライドされたメソッド
 
@@ -413,7 +413,7 @@ namespace FullScrCalc
 					if( null != ctrBase && null != ctrBase.Tag && ctrBase.Tag is ShadowInfo )
 					{
 						ShadowInfo			TgtShadowInfo	= (ShadowInfo) ctrBase.Tag;
-						if( (Control) TgtShadowInfo.Body == (Control) ctrlTarget && TgtShadowInfo.ShadowType == ShadowType )
+						if( TgtShadowInfo.Body == ctrlTarget && TgtShadowInfo.ShadowType == ShadowType )
 						{
 							labShadow	= (Label) ctrBase;
 							break;
@@ -445,7 +445,7 @@ namespace FullScrCalc
 				// Type 2 is an outline grown by the weight on every side. For example, weight 1 on
 				// a 226x87 label at (7,7) gives 228x89 at (6,6). Other types are a copy offset
 				// down and right by the weight.
-				if( ShadowType == 2 )
+				if( ShadowType == Consts.Type.ShadowTypeFrame )
 				{
 					Loc	= new Point( ctrlTarget.Location.X - ShadowWeight, ctrlTarget.Location.Y - ShadowWeight );
 					Sz	= new Size(  ctrlTarget.Size.Width + ShadowWeight * 2, ctrlTarget.Size.Height + ShadowWeight * 2 );
@@ -470,15 +470,15 @@ namespace FullScrCalc
 		/// </summary>
 		private void OptionWnd_Load(object sender, System.EventArgs e)
 		{
-			int			iPanelFigure					= 20;
-			int			iPanel3Kamma					= 1;
-			int			iPanelDisplayMode				= 0;
-			int			iPanelHeightMode				= 0;
-			int			iPanelFixedHeight				= 13;
+			int			iPanelFigure					= Consts.Default.Figure;
+			int			iPanel3Kamma					= Consts.Default.KammaEvery3F;
+			int			iPanelDisplayMode				= Consts.Default.PanelDisplayMode;
+			int			iPanelHeightMode				= Consts.Default.PanelHeightMode;
+			int			iPanelFixedHeight				= Consts.Default.PanelFixedHeight;
 
 			int			iBlankLineMenu					= GetDefaultInsertBlankLineInMenuSetting();
 			int			iBlankLinePullDown				= GetDefaultInsertBlankLineInPullDownSetting();
-			int			iSpendingTaxRate				= 5;
+			int			iSpendingTaxRate				= Consts.Default.ActionSpendingTaxRate;
 
 			int			iFontTarget						= 0;
 
@@ -549,7 +549,7 @@ namespace FullScrCalc
 
 				// The fixed-height controls are usable only when the height mode is 2, which means
 				// fixed.
-				if( 2 == iPanelHeightMode )
+				if( Consts.SettingMode.PanelHeightMode_Fixed == iPanelHeightMode )
 				{
 					labPanelFixedHeight.Enabled							= true;
 					labPanelFixedHeightValue.Enabled					= true;
@@ -654,7 +654,7 @@ namespace FullScrCalc
 					// Tahoma 24 bold.
 					if( !( fst.Create( regSettingKey ) ) )
 					{
-						fst.Create( "Tahoma", 24, (int) FontStyle.Bold );
+						fst.Create( Consts.Default.FontName_Default, Consts.Default.FontSize_Default, Consts.Default.FontStyle_Default );
 					}
 				}
 				iFontTarget						= (int) regSettingKey.GetValue( "FontSettingTarget",			0 );
@@ -696,14 +696,14 @@ namespace FullScrCalc
 		{
 			cbColorTarget.Items.Clear();
 
-			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_PanelFont,			4 ) );
-			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_PanelBGColor,			6 ) );
-			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_PanelFont_OverFolw,	5 ) );
-			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_PanelBGColor_OverFolw,	7 ) );
-			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_FormBGColor,			3 ) );
-			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_ButtonFont,			0 ) );
-			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_ButtonBGColor,		1 ) );
-			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_ButtonShadow,			2 ) );
+			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_PanelFont,			Consts.SettingMode.ColorSettingTarget_PanelFont_Normal ) );
+			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_PanelBGColor,			Consts.SettingMode.ColorSettingTarget_PanelBackGround_Normal ) );
+			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_PanelFont_OverFolw,	Consts.SettingMode.ColorSettingTarget_PanelFont_Over ) );
+			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_PanelBGColor_OverFolw,	Consts.SettingMode.ColorSettingTarget_PanelBackGround_Over ) );
+			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_FormBGColor,			Consts.SettingMode.ColorSettingTarget_WindowBackGround ) );
+			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_ButtonFont,			Consts.SettingMode.ColorSettingTarget_ButtonFont ) );
+			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_ButtonBGColor,		Consts.SettingMode.ColorSettingTarget_ButtonBackGround ) );
+			cbColorTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetColorTarget_ButtonShadow,			Consts.SettingMode.ColorSettingTarget_ButtonShadow ) );
 		}
 		private void SetColorBasicColorItems()
 		{
@@ -769,8 +769,8 @@ namespace FullScrCalc
 		{
 			cbFontTarget.Items.Clear();
 
-			cbFontTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetFontTarget_Panel,			0 ) );
-			cbFontTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetFontTarget_Button,		1 ));
+			cbFontTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetFontTarget_Panel,			Consts.SettingMode.FontSettingTarget_Panel ) );
+			cbFontTarget.Items.Add( new ComboBoxItem( Properties.Resources.LabSetFontTarget_Button,		Consts.SettingMode.FontSettingTarget_Button ));
 		}
 
 		private void SetFontNameItems()
@@ -839,9 +839,9 @@ namespace FullScrCalc
 		private void SetPanelDisplayModeItems()
 		{
 			cbPanelDisplayMode.Items.Clear();
-			cbPanelDisplayMode.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_DisplayModeShowLastResult,		0 ) );
-			cbPanelDisplayMode.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_DisplayModeShowCurrentInput,		1 ) );
-			cbPanelDisplayMode.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_DisplayModeShowValueOnly,		2 ) );
+			cbPanelDisplayMode.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_DisplayModeShowLastResult,		Consts.SettingMode.PanelDisplayMode_Show1stOperand ) );
+			cbPanelDisplayMode.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_DisplayModeShowCurrentInput,		Consts.SettingMode.PanelDisplayMode_ShowCurrentInput ) );
+			cbPanelDisplayMode.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_DisplayModeShowValueOnly,		Consts.SettingMode.PanelDisplayMode_ShowValueOnly ) );
 		}
 
 		/// <summary>
@@ -850,34 +850,34 @@ namespace FullScrCalc
 		private void SetPanelHeightItems()
 		{
 			cbPanelHeight.Items.Clear();
-			cbPanelHeight.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_PanelHeightFitFont,				0 ) );
-			cbPanelHeight.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_PanelHeightSameAsButton,			1 ) );
-			cbPanelHeight.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_PanelHeightFixed,				2 ) );
+			cbPanelHeight.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_PanelHeightFitFont,				Consts.SettingMode.PanelHeightMode_FitFont ) );
+			cbPanelHeight.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_PanelHeightSameAsButton,			Consts.SettingMode.PanelHeightMode_SameAsButtonHeight ) );
+			cbPanelHeight.Items.Add( new ComboBoxItem( Properties.Resources.LabSetPnl_PanelHeightFixed,				Consts.SettingMode.PanelHeightMode_Fixed ) );
 		}
 		private void SetActionTriggerItems()
 		{
 			cbActionTrigger.Items.Clear();
-			cbActionTrigger.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionRight2Left,					0 ) );
-			cbActionTrigger.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionLeft2Right,					1 ) );
-			cbActionTrigger.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionTapLeft,						3 ) );
-			cbActionTrigger.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionTapCenter,					4 ) );
-			cbActionTrigger.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionTapRight,						2 ) );
+			cbActionTrigger.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionRight2Left,					Consts.SettingMode.ActionTrigger_Right2Left ) );
+			cbActionTrigger.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionLeft2Right,					Consts.SettingMode.ActionTrigger_Left2Right ) );
+			cbActionTrigger.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionTapLeft,						Consts.SettingMode.ActionTrigger_TapLeft ) );
+			cbActionTrigger.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionTapCenter,					Consts.SettingMode.ActionTrigger_TapCenter ) );
+			cbActionTrigger.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionTapRight,						Consts.SettingMode.ActionTrigger_TapRight ) );
 		}
 
 		private void SetActionActionItems()
 		{
 			cbActionHandler.Items.Clear();
-			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionNon,							-1 ) );
-			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncC,						0 ) );
-			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncCE,						1 ) );
-			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncBS,						9 ) );
-			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncEqual,					2 ) );
-			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncPercent,					7 ) );
-			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncPlusMinus,				8 ) );
-			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncIncludeTax,				3 ) );
-			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncExcludeTax,				4 ) );
-			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncToggleFullScreen,			5 ) );
-			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionShowMenu,						6 ) );
+			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionNon,							Consts.SettingMode.Action_Non ) );
+			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncC,						Consts.SettingMode.Action_C ) );
+			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncCE,						Consts.SettingMode.Action_CE ) );
+			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncBS,						Consts.SettingMode.Action_BS ) );
+			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncEqual,					Consts.SettingMode.Action_Enter ) );
+			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncPercent,					Consts.SettingMode.Action_Percent ) );
+			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncPlusMinus,				Consts.SettingMode.Action_PlusMinus ) );
+			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncIncludeTax,				Consts.SettingMode.Action_IncludeTax ) );
+			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncExcludeTax,				Consts.SettingMode.Action_ExcludeTax ) );
+			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionFuncToggleFullScreen,			Consts.SettingMode.Action_ToggleFullScr ) );
+			cbActionHandler.Items.Add( new ComboBoxItem( Properties.Resources.LabSetActionShowMenu,						Consts.SettingMode.Action_ShowMenu ) );
 		}
 		#endregion
 		/// <summary>
@@ -886,32 +886,32 @@ namespace FullScrCalc
 		private void OptionWnd_Resize(object sender, System.EventArgs e)
 		{
 			// 設定・パネルタブ
-			MakeCtrlShadow( tabPanel,	labGroupFigure,					1,	Color.DimGray, 3 );
-			MakeCtrlShadow( tabPanel,	labGroupFigure,					2,	Color.DimGray, 1 );
-			MakeCtrlShadow( tabPanel,	labGroupDisplayMode,			1,	Color.DimGray, 3 );
-			MakeCtrlShadow( tabPanel,	labGroupDisplayMode,			2,	Color.DimGray, 1 );
-			MakeCtrlShadow( tabPanel,	labGroupPanelHeight,			1,	Color.DimGray, 3 );
-			MakeCtrlShadow( tabPanel,	labGroupPanelHeight,			2,	Color.DimGray, 1 );
+			MakeCtrlShadow( tabPanel,	labGroupFigure,					Consts.Type.ShadowTypeRightBottom,	Color.DimGray, 3 );
+			MakeCtrlShadow( tabPanel,	labGroupFigure,					Consts.Type.ShadowTypeFrame,		Color.DimGray, 1 );
+			MakeCtrlShadow( tabPanel,	labGroupDisplayMode,			Consts.Type.ShadowTypeRightBottom,	Color.DimGray, 3 );
+			MakeCtrlShadow( tabPanel,	labGroupDisplayMode,			Consts.Type.ShadowTypeFrame,		Color.DimGray, 1 );
+			MakeCtrlShadow( tabPanel,	labGroupPanelHeight,			Consts.Type.ShadowTypeRightBottom,	Color.DimGray, 3 );
+			MakeCtrlShadow( tabPanel,	labGroupPanelHeight,			Consts.Type.ShadowTypeFrame,		Color.DimGray, 1 );
 
 			// 設定・フォントタブ
-			MakeCtrlShadow( tabFont,	labGroupFontTitle,				1,	Color.DimGray, 3 );
-			MakeCtrlShadow( tabFont,	labGroupFontTitle,				2,	Color.DimGray, 1 );
-			MakeCtrlShadow( tabFont,	labGroupFontBody,				1,	Color.DimGray, 3 );
-			MakeCtrlShadow( tabFont,	labGroupFontBody,				2,	Color.DimGray, 1 );
+			MakeCtrlShadow( tabFont,	labGroupFontTitle,				Consts.Type.ShadowTypeRightBottom,	Color.DimGray, 3 );
+			MakeCtrlShadow( tabFont,	labGroupFontTitle,				Consts.Type.ShadowTypeFrame,		Color.DimGray, 1 );
+			MakeCtrlShadow( tabFont,	labGroupFontBody,				Consts.Type.ShadowTypeRightBottom,	Color.DimGray, 3 );
+			MakeCtrlShadow( tabFont,	labGroupFontBody,				Consts.Type.ShadowTypeFrame,		Color.DimGray, 1 );
 
 			// 設定・カラータブ
-			MakeCtrlShadow( tabColor,	labGroupColorTitle,				1,	Color.DimGray, 3 );
-			MakeCtrlShadow( tabColor,	labGroupColorTitle,				2,	Color.DimGray, 1 );
-			MakeCtrlShadow( tabColor,	labGroupColorBody,				1,	Color.DimGray, 3 );
-			MakeCtrlShadow( tabColor,	labGroupColorBody,				2,	Color.DimGray, 1 );
+			MakeCtrlShadow( tabColor,	labGroupColorTitle,				Consts.Type.ShadowTypeRightBottom,	Color.DimGray, 3 );
+			MakeCtrlShadow( tabColor,	labGroupColorTitle,				Consts.Type.ShadowTypeFrame,		Color.DimGray, 1 );
+			MakeCtrlShadow( tabColor,	labGroupColorBody,				Consts.Type.ShadowTypeRightBottom,	Color.DimGray, 3 );
+			MakeCtrlShadow( tabColor,	labGroupColorBody,				Consts.Type.ShadowTypeFrame,		Color.DimGray, 1 );
 
 			// 設定・アクションタブ
-			MakeCtrlShadow( tabAction,	labActionGroupMenu,				1,	Color.DimGray, 3 );
-			MakeCtrlShadow( tabAction,	labActionGroupMenu,				2,	Color.DimGray, 1 );
-			MakeCtrlShadow( tabAction,	labActionGroupSlide,			1,	Color.DimGray, 3 );
-			MakeCtrlShadow( tabAction,	labActionGroupSlide,			2,	Color.DimGray, 1 );
-			MakeCtrlShadow( tabAction,	labActionGroupSpendingTax,		1,	Color.DimGray, 3 );
-			MakeCtrlShadow( tabAction,	labActionGroupSpendingTax,		2,	Color.DimGray, 1 );
+			MakeCtrlShadow( tabAction,	labActionGroupMenu,				Consts.Type.ShadowTypeRightBottom,	Color.DimGray, 3 );
+			MakeCtrlShadow( tabAction,	labActionGroupMenu,				Consts.Type.ShadowTypeFrame,		Color.DimGray, 1 );
+			MakeCtrlShadow( tabAction,	labActionGroupSlide,			Consts.Type.ShadowTypeRightBottom,	Color.DimGray, 3 );
+			MakeCtrlShadow( tabAction,	labActionGroupSlide,			Consts.Type.ShadowTypeFrame,		Color.DimGray, 1 );
+			MakeCtrlShadow( tabAction,	labActionGroupSpendingTax,		Consts.Type.ShadowTypeRightBottom,	Color.DimGray, 3 );
+			MakeCtrlShadow( tabAction,	labActionGroupSpendingTax,		Consts.Type.ShadowTypeFrame,		Color.DimGray, 1 );
 		}
 
 		private void tabAction_Click(object sender, System.EventArgs e)
@@ -1274,9 +1274,9 @@ namespace FullScrCalc
 					return;
 				}
 			}
-			SelectFontName( "Tahoma" );
-			SelectFontSize( 24 );
-			SelectFontStyle( (int) FontStyle.Bold );
+			SelectFontName( Consts.Default.FontName_Default );
+			SelectFontSize( Consts.Default.FontSize_Default );
+			SelectFontStyle( Consts.Default.FontStyle_Default );
 		}
 		private void SelectFontName( string FontName )
 		{
@@ -1376,7 +1376,7 @@ namespace FullScrCalc
 				labPanelFixedHeightValue.Enabled		= false;
 				btnHeight.Enabled						= false;
 			}
-			else if( 2 == cbItem.ItemData )
+			else if( Consts.SettingMode.PanelHeightMode_Fixed == cbItem.ItemData )
 			{
 				labPanelFixedHeight.Enabled				= true;
 				labPanelFixedHeightValue.Enabled		= true;
@@ -1405,17 +1405,17 @@ namespace FullScrCalc
 			}
 			catch( Exception )
 			{
-				iSize			= 13;
+				iSize			= Consts.Default.PanelFixedHeight;
 			}
 			// The height is limited to 0 through a quarter of the form height. For example, a
 			// height of 320 allows at most 80.
-			InputIntegerDlg		InputIntegerDlg		= new InputIntegerDlg( iSize, 0, Height / 4 );
-			if( DialogResult.OK == InputIntegerDlg.ShowDialog() )
+			InputIntegerDlg		inputIntegerDlg		= new InputIntegerDlg( iSize, 0, Height / 4 );
+			if( DialogResult.OK == inputIntegerDlg.ShowDialog() )
 			{
-				labPanelFixedHeightValue.Text	= InputIntegerDlg.Value.ToString();
+				labPanelFixedHeightValue.Text	= inputIntegerDlg.Value.ToString();
 				bPanelSettingsModified				= true;
 			}
-			InputIntegerDlg.Dispose();
+			inputIntegerDlg.Dispose();
 		}
 
 		private void cbActionTrigger_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1649,11 +1649,11 @@ namespace FullScrCalc
 			// By default the menu gets blank lines only when Consts.IsOSVerOver65 reports false.
 			if( Consts.IsOSVerOver65() )
 			{
-				return 0;
+				return Consts.Default.ActionInsertBlankLineInMenu65;
 			}
 			else
 			{
-				return 1;
+				return Consts.Default.ActionInsertBlankLineInMenu;
 			}
 		}
 
@@ -1683,11 +1683,11 @@ namespace FullScrCalc
 		{
 			if( Consts.IsOSVerOver65() )
 			{
-				return 1;
+				return Consts.Default.ActionInsertBlankLineInPullDown65;
 			}
 			else
 			{
-				return 1;
+				return Consts.Default.ActionInsertBlankLineInPullDown;
 			}
 		}
 		public static bool GetInsertBlankLineInPullDownSetting()
@@ -1716,7 +1716,7 @@ namespace FullScrCalc
 				// A missing key makes GetValue throw on null. The catch then returns true, which
 				// is full screen.
 				oldKey					= OptionWnd.GetRegistrySettingKey( false );
-				int		intResult		= (int) oldKey.GetValue( "FullScreen", 1 );
+				int		intResult		= (int) oldKey.GetValue( "FullScreen", Consts.Default.FullScreen );
 				retVal					= ( 0 == intResult ) ? false : true;
 			} catch ( Exception ) { }
 			finally
@@ -1728,12 +1728,12 @@ namespace FullScrCalc
 
 		public static int		GetPanelFigure()
 		{
-			int			retVal		= 20;
+			int			retVal		= Consts.Default.Figure;
 			RegistryKey	oldKey		= null;
 			try
 			{
 				oldKey					= OptionWnd.GetRegistrySettingKey( false );
-				retVal					= (int) oldKey.GetValue( "PanelFigure",				20 );
+				retVal					= (int) oldKey.GetValue( "PanelFigure",				Consts.Default.Figure );
 			} catch ( Exception ) { }
 			finally
 			{
@@ -1743,12 +1743,12 @@ namespace FullScrCalc
 		}
 		public static int		GetPanel3Kamma()
 		{
-			int			retVal		= 1;
+			int			retVal		= Consts.Default.KammaEvery3F;
 			RegistryKey	oldKey		= null;
 			try
 			{
 				oldKey					= OptionWnd.GetRegistrySettingKey( false );
-				retVal					= (int) oldKey.GetValue( "Panel3Kamma",				1 );
+				retVal					= (int) oldKey.GetValue( "Panel3Kamma",				Consts.Default.KammaEvery3F );
 			} catch ( Exception ) { }
 			finally
 			{
@@ -1758,12 +1758,12 @@ namespace FullScrCalc
 		}
 		public static int		GetDisplayMode()
 		{
-			int			retVal		= 0;
+			int			retVal		= Consts.Default.PanelDisplayMode;
 			RegistryKey	oldKey		= null;
 			try
 			{
 				oldKey					= OptionWnd.GetRegistrySettingKey( false );
-				retVal					= (int) oldKey.GetValue( "PanelDisplayMode",		0 );
+				retVal					= (int) oldKey.GetValue( "PanelDisplayMode",		Consts.Default.PanelDisplayMode );
 			} catch ( Exception ) { }
 			finally
 			{
@@ -1773,12 +1773,12 @@ namespace FullScrCalc
 		}
 		public static int		GetSpendingTaxRate()
 		{
-			int			retVal		= 5;
+			int			retVal		= Consts.Default.ActionSpendingTaxRate;
 			RegistryKey	oldKey		= null;
 			try
 			{
 				oldKey					= OptionWnd.GetRegistrySettingKey( false );
-				retVal					= (int) oldKey.GetValue( "ActionSpendingTaxRate", 5 );
+				retVal					= (int) oldKey.GetValue( "ActionSpendingTaxRate", Consts.Default.ActionSpendingTaxRate );
 			} catch ( Exception ) { }
 			finally
 			{
@@ -1795,8 +1795,8 @@ namespace FullScrCalc
 			bool		retVal		= false;
 			RegistryKey	regSettingKey	= null;
 
-			PanelHeightMode			= 0;
-			PanelFixedHeight		= 13;
+			PanelHeightMode			= Consts.Default.PanelHeightMode;
+			PanelFixedHeight		= Consts.Default.PanelFixedHeight;
 
 			try
 			{
@@ -1819,42 +1819,42 @@ namespace FullScrCalc
 			string		strEntryName;
 			switch( ColorID )
 			{
-				case 0 :
+				case Consts.SettingMode.ColorSettingTarget_ButtonFont :
 					strEntryName	= "Color_ButtonFont";
 					targetColor		= Consts.Default.Color_ButtonFont;
 					break;
 
-				case 1 :
+				case Consts.SettingMode.ColorSettingTarget_ButtonBackGround :
 					strEntryName	= "Color_ButtonBackGround";
 					targetColor		= Consts.Default.Color_ButtonBackGround;
 					break;
 
-				case 2 :
+				case Consts.SettingMode.ColorSettingTarget_ButtonShadow :
 					strEntryName	= "Color_ButtonShadow";
 					targetColor		= Consts.Default.Color_ButtonShadow;
 					break;
 
-				case 4 :
+				case Consts.SettingMode.ColorSettingTarget_PanelFont_Normal :
 					strEntryName	= "Color_PanelFont_Normal";
 					targetColor		= Consts.Default.Color_PanelFont_Normal;
 					break;
 
-				case 5 :
+				case Consts.SettingMode.ColorSettingTarget_PanelFont_Over :
 					strEntryName	= "Color_PanelFont_Over";
 					targetColor		= Consts.Default.Color_PanelFont_Over;
 					break;
 
-				case 6 :
+				case Consts.SettingMode.ColorSettingTarget_PanelBackGround_Normal :
 					strEntryName	= "Color_PanelBackGround_Normal";
 					targetColor		= Consts.Default.Color_PanelBackGround_Normal;
 					break;
 
-				case 7 :
+				case Consts.SettingMode.ColorSettingTarget_PanelBackGround_Over :
 					strEntryName	= "Color_PanelBackGround_Over";
 					targetColor		= Consts.Default.Color_PanelBackGround_Over;
 					break;
 
-				case 3 :
+				case Consts.SettingMode.ColorSettingTarget_WindowBackGround :
 					strEntryName	= "Color_WindowBackGround";
 					targetColor		= Consts.Default.Color_WindowBackGround;
 					break;
@@ -1892,11 +1892,11 @@ namespace FullScrCalc
 
 				switch( iTarget )
 				{
-					case 0 :
+					case Consts.SettingMode.FontSettingTarget_Panel :
 						fst			= new FontSettingTarget( iTarget, "FontSetting_Panel" );
 						break;
 
-					case 1 :
+					case Consts.SettingMode.FontSettingTarget_Button :
 						fst			= new FontSettingTarget( iTarget, "FontSetting_Button" );
 						break;
 
@@ -1926,21 +1926,21 @@ namespace FullScrCalc
 		{
 			RegistryKey	oldKey		= null;
 
-			iAction_Left2Right		=	0;
-			iAction_Right2Left		=	9;
-			iAction_TapLeft			=	2;
-			iAction_TapCenter		=	2;
-			iAction_TapRight		=	6;
-			iAction_DoubleTap		=	5;
+			iAction_Left2Right		=	Consts.Default.Action_Left2Right;
+			iAction_Right2Left		=	Consts.Default.Action_Right2Left;
+			iAction_TapLeft			=	Consts.Default.Action_TapLeft;
+			iAction_TapCenter		=	Consts.Default.Action_TapCenter;
+			iAction_TapRight		=	Consts.Default.Action_TapRight;
+			iAction_DoubleTap		=	Consts.Default.Action_DoubleTap;
 			try
 			{
 				oldKey					= OptionWnd.GetRegistrySettingKey( false );
-				iAction_Left2Right		= (int) oldKey.GetValue( "Action_Left2Right",	0 );
-				iAction_Right2Left		= (int) oldKey.GetValue( "Action_Right2Left",	9 );
-				iAction_TapLeft			= (int) oldKey.GetValue( "Action_TapLeft",		2 );
-				iAction_TapCenter		= (int) oldKey.GetValue( "Action_TapCenter",	2 );
-				iAction_TapRight		= (int) oldKey.GetValue( "Action_TapRight",		6 );
-				iAction_DoubleTap		= (int) oldKey.GetValue( "Action_DoubleTap",	5 );
+				iAction_Left2Right		= (int) oldKey.GetValue( "Action_Left2Right",	Consts.Default.Action_Left2Right );
+				iAction_Right2Left		= (int) oldKey.GetValue( "Action_Right2Left",	Consts.Default.Action_Right2Left );
+				iAction_TapLeft			= (int) oldKey.GetValue( "Action_TapLeft",		Consts.Default.Action_TapLeft );
+				iAction_TapCenter		= (int) oldKey.GetValue( "Action_TapCenter",	Consts.Default.Action_TapCenter );
+				iAction_TapRight		= (int) oldKey.GetValue( "Action_TapRight",		Consts.Default.Action_TapRight );
+				iAction_DoubleTap		= (int) oldKey.GetValue( "Action_DoubleTap",	Consts.Default.Action_DoubleTap );
 			} catch ( Exception ) { }
 			finally
 			{
@@ -1961,16 +1961,16 @@ namespace FullScrCalc
 			}
 			catch( Exception )
 			{
-				iSize			= 5;
+				iSize			= Consts.Default.ActionSpendingTaxRate;
 			}
 			// The rate is limited to 0 through 100.
-			InputIntegerDlg		InputIntegerDlg		= new InputIntegerDlg( iSize, 0, 100 );
-			if( DialogResult.OK == InputIntegerDlg.ShowDialog() )
+			InputIntegerDlg		inputIntegerDlg		= new InputIntegerDlg( iSize, 0, 100 );
+			if( DialogResult.OK == inputIntegerDlg.ShowDialog() )
 			{
-				labActionSpendingTaxRate.Text	=InputIntegerDlg.Value.ToString();
+				labActionSpendingTaxRate.Text	=inputIntegerDlg.Value.ToString();
 				bActionSettingsModified				= true;
 			}
-			InputIntegerDlg.Dispose();
+			inputIntegerDlg.Dispose();
 		}
 
 		private void menuBlankLineInMenu_Click(object sender, System.EventArgs e)
