@@ -158,9 +158,9 @@ namespace FullScrCalc
         }
         #endregion
         #region ver1.31 表示モード設定
-        public void SetDisplayMode(int bNewValue)
+        public void SetDisplayMode(int iNewValue)
         {
-            DisplayMode  = bNewValue;
+            DisplayMode  = iNewValue;
             
         }
         #endregion
@@ -169,9 +169,9 @@ namespace FullScrCalc
         /// A whole percent becomes a multiplier: 8 gives 1.08 and 10 gives 1.10. Fractional rates
         /// cannot be passed in.
         /// </summary>
-        public void SetSepndingTaxRate(int bNewValue)
+        public void SetSepndingTaxRate(int iNewValue)
         {
-            dblSpendingTax = (decimal)1.0 + (decimal)bNewValue/(decimal)100.0;
+            dblSpendingTax = (decimal)1.0 + (decimal)iNewValue/(decimal)100.0;
             
         }
         #endregion
@@ -1094,7 +1094,7 @@ namespace FullScrCalc
             {
                 strRet = "Error!";
             }
-            else if (DisplayMode == 0)
+            else if (DisplayMode == Consts.SettingMode.PanelDisplayMode_Show1stOperand)
             {
                 switch (CurStatus)
                 {
@@ -1142,7 +1142,7 @@ namespace FullScrCalc
                         break;
                 }
             }
-            else if (1 == DisplayMode)
+            else if (Consts.SettingMode.PanelDisplayMode_ShowCurrentInput == DisplayMode)
             {
                 switch (CurStatus)
                 {

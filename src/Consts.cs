@@ -217,10 +217,8 @@ namespace FullScrCalc
         }
 
         public static bool IsOSVerOver65() {
-            PlatformID platID = System.Environment.OSVersion.Platform;
             int iVerMajor = System.Environment.OSVersion.Version.Major;
             int iVerMinor = System.Environment.OSVersion.Version.Minor;
-            int iVerRevision = System.Environment.OSVersion.Version.Revision;
             int iVerBuild = System.Environment.OSVersion.Version.Build;
 
             if (5 < iVerMajor) {
