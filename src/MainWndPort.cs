@@ -226,7 +226,7 @@ namespace FullScrCalc
 		private System.Windows.Forms.MenuItem menuItem61;
 		private System.Windows.Forms.MenuItem menuItem64;
 		private System.Windows.Forms.MenuItem ctxMenu_Help_VersionInfo_WB;
-		private System.Windows.Forms.MenuItem menuItem51;
+		private System.Windows.Forms.MenuItem ctxMenu_HelpMain;
 		private System.Windows.Forms.MenuItem ctxMenu_Help_ProductInfo;
 		private System.Windows.Forms.MenuItem menuItem55;
 		private System.Windows.Forms.MenuItem ctxMenu_Help_VersionInfo;
@@ -440,7 +440,7 @@ namespace FullScrCalc
 			this.cxtMenu_LayoutPhoneCenter = new System.Windows.Forms.MenuItem();
 			this.cxtMenu_LayoutPhoneBottom = new System.Windows.Forms.MenuItem();
 			this.ctxMenu_Settings = new System.Windows.Forms.MenuItem();
-			this.menuItem51 = new System.Windows.Forms.MenuItem();
+			this.ctxMenu_HelpMain = new System.Windows.Forms.MenuItem();
 			this.ctxMenu_Help = new System.Windows.Forms.MenuItem();
 			this.ctxMenu_Help_ProductInfo = new System.Windows.Forms.MenuItem();
 			this.menuItem55 = new System.Windows.Forms.MenuItem();
@@ -1238,7 +1238,7 @@ namespace FullScrCalc
 			this.ctxtMenuPanel.MenuItems.Add(this.menuItem14);
 			this.ctxtMenuPanel.MenuItems.Add(this.menuItem65);
 			this.ctxtMenuPanel.MenuItems.Add(this.ctxMenu_Settings);
-			this.ctxtMenuPanel.MenuItems.Add(this.menuItem51);
+			this.ctxtMenuPanel.MenuItems.Add(this.ctxMenu_HelpMain);
 			this.ctxtMenuPanel.MenuItems.Add(this.menuItem7);
 			this.ctxtMenuPanel.MenuItems.Add(this.ctxMenu_Exit);
 			this.ctxtMenuPanel.Popup += new System.EventHandler(this.ctxtMenuPanel_Popup);
@@ -1395,13 +1395,13 @@ namespace FullScrCalc
 			resources.ApplyResources(this.ctxMenu_Settings, "ctxMenu_Settings");
 			this.ctxMenu_Settings.Click += new System.EventHandler(this.ctxMenu_Settings_Click);
 			// 
-			// menuItem51
+			// ctxMenu_HelpMain
 			// 
-			this.menuItem51.MenuItems.Add(this.ctxMenu_Help);
-			this.menuItem51.MenuItems.Add(this.ctxMenu_Help_ProductInfo);
-			this.menuItem51.MenuItems.Add(this.menuItem55);
-			this.menuItem51.MenuItems.Add(this.ctxMenu_Help_VersionInfo);
-			resources.ApplyResources(this.menuItem51, "menuItem51");
+			this.ctxMenu_HelpMain.MenuItems.Add(this.ctxMenu_Help);
+			this.ctxMenu_HelpMain.MenuItems.Add(this.ctxMenu_Help_ProductInfo);
+			this.ctxMenu_HelpMain.MenuItems.Add(this.menuItem55);
+			this.ctxMenu_HelpMain.MenuItems.Add(this.ctxMenu_Help_VersionInfo);
+			resources.ApplyResources(this.ctxMenu_HelpMain, "ctxMenu_HelpMain");
 			// 
 			// ctxMenu_Help
 			// 
@@ -1963,7 +1963,7 @@ namespace FullScrCalc
 			this.menuSKRHelpMain.MenuItems.Remove(this.menuSKRHelp_ProductInfo);
 			this.ctxMenu_HelpMain_WB.MenuItems.Remove(this.ctxMenu_Help_ProductInfo_WB);
 			this.ctxMenu_HelpMain_WB.MenuItems.Remove(this.menuItem61);
-			this.menuItem51.MenuItems.Remove(this.ctxMenu_Help_ProductInfo);
+			this.ctxMenu_HelpMain.MenuItems.Remove(this.ctxMenu_Help_ProductInfo);
 		}
 
 		private void LoadActionHandlerSettings()
@@ -3603,7 +3603,7 @@ namespace FullScrCalc
 				//	確認を急かすポップアップが表示中なので
 				//	以下のメニュー処理を行わせない
 				ctxMenu_Settings.Enabled	 = false;
-				this.menuItem51.Enabled		 = false;
+				this.ctxMenu_HelpMain.Enabled		 = false;
 				ctxMenu_Help.Enabled		 = false;
 				ctxMenu_Help_ProductInfo.Enabled		 = false;
 				ctxMenu_Help_VersionInfo.Enabled		 = false;
