@@ -120,7 +120,7 @@ namespace FullScrCalc.Tests
 			Type( w, "7.5 + 2", "period", "5", "Down", "2" );
 			Type( w, "10.5", "BackSpace", "3", "Return" );
 			Type( w, "7 -", "Left", "2", "Right", "3", "Up" );
-			Type( w, "5", "Delete", "4", "KP_Add", "1", "Return" );
+			Type( w, "3", "Delete", "4", "minus", "1", "Return" );
 			Type( w, "0", "Delete" );
 		}
 
