@@ -27,7 +27,7 @@ namespace FullScrCalc
 			if( SelectedIndex < 0 ) return true;
 
 			OptionWnd.ComboBoxItem	cbItem	= SelectedItem as OptionWnd.ComboBoxItem;
-			if( cbItem != null && string.IsNullOrEmpty( cbItem.Text ) && -1 == cbItem.ItemData )
+			if( cbItem != null && cbItem.IsBlank() )
 			{
 				int		iNext	= SelectedIndex + ( ( Items.IndexOf( objLastItem ) > SelectedIndex ) ? -1 : 1 );
 				if( 0 <= iNext && iNext < Items.Count ) SelectedIndex = iNext;

@@ -122,6 +122,14 @@ namespace FullScrCalc
 			{
 				return Text;
 			}
+
+			/// <summary>
+			/// A blank separator put in by InsertBlankLineBetweenItems: empty text and ItemData -1.
+			/// </summary>
+			public bool IsBlank()
+			{
+				return string.IsNullOrEmpty( Text ) && -1 == ItemData;
+			}
 		}
 
 		private class ActionHandler
@@ -1096,7 +1104,7 @@ namespace FullScrCalc
 			{
 				// Matching is done by ARGB value, so a colour equal in value to a named entry
 				// selects that entry. A blank line (-1, as White is) is passed over.
-				if( colSelect.ToArgb() == cbItem.ItemData && !string.IsNullOrEmpty( cbItem.Text ) )
+				if( colSelect.ToArgb() == cbItem.ItemData && !cbItem.IsBlank() )
 				{
 					cbColorBasicColor.SelectedItem				= cbItem;
 					rdbtnBasicColor.Checked						= true;
@@ -1433,7 +1441,7 @@ namespace FullScrCalc
 					{
 						// A stored handler with no matching item leaves the previous handler
 						// selection on screen unchanged. A blank line (-1, as "none" is) is passed over.
-						if( cbItemHandler.ItemData == ah.Handler && !string.IsNullOrEmpty( cbItemHandler.Text ) )
+						if( cbItemHandler.ItemData == ah.Handler && !cbItemHandler.IsBlank() )
 						{
 							// The flag stops cbActionFunction_SelectedIndexChanged from writing
 							// this programmatic selection back into the handler table as a user
@@ -1586,7 +1594,7 @@ namespace FullScrCalc
 					ComboBoxItem	item1	=(ComboBoxItem) cbTarget.Items[ idx ];
 					// Only entries with empty text and ItemData -1 are removed. Font-name items
 					// also carry -1 but have a name, so they stay.
-					if( string.IsNullOrEmpty( item1.Text ) && -1 == item1.ItemData )
+					if( item1.IsBlank() )
 					{
 						cbTarget.Items.RemoveAt( idx );
 					}
